@@ -1,0 +1,14 @@
+namespace Velrimex
+{
+    /// <summary>
+    /// Hex source that also exposes a Path string.
+    /// </summary>
+    public interface IHexFileStreamSource
+        : IHexStreamSource
+    {
+        string Path
+        {
+            get;
+        }
+    }
+}
