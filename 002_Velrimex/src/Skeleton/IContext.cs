@@ -1,0 +1,9 @@
+namespace Velrimex.Skeleton
+{
+    /// <summary>
+    /// コンテキストを表現するインターフェイスです。
+    /// </summary>
+    public interface IContext
+    {
+    }
+}
