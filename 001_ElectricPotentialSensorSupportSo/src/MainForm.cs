@@ -1003,7 +1003,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                         //詳細設定
                         command_text[0] = "@WP,10,1";
                         //詳細設定でのモード設定
-                        if(g_output_data[0].mode == OutputMode.CP_Off)
+                        if(g_output_data[0].mode == OutputMode.High)
                         {
                             command_text[11] = "@WP,13,0";
                         }

@@ -1,5 +1,5 @@
 using System;
-using KgsLib;
+using Velrimex;
 
 namespace ElectricPotentialSensor_SupportSoftware {
     /// <summary>

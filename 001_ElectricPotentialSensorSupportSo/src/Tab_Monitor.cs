@@ -723,7 +723,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     label_WorkSize.Text = "Workpiece size：" + sensor_data.work_size.ToString() + "[mm]";
                 }
 
-                if (sensor_data.measurement_mode == MeasurementMode.Standard)
+                if (sensor_data.measurement_mode == MeasurementMode.Normal)
                 {
                     label_MeasurementMode.Text = "Measurement modes：Standard mode";
                     label_ValueMonitor2.Text = "[V]";

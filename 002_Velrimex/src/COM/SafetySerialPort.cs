@@ -574,7 +574,8 @@ namespace Velrimex.COM
             }
             set
             {
-                body.ParityReplace = value;
+                // Mono's SerialPort has no parity replacement and throws; the value is then not used.
+                try { body.ParityReplace = value; } catch (NotImplementedException) { }
             }
         }
         /// <summary>
