@@ -120,6 +120,8 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// <returns>センサ設定値</returns>
         public SensorData GetSensorSetting()
         {
+            // Before the page is first filled the labels still hold their designer texts.
+            if (!g_initialization_end) return g_sensor_data;
             // The sensor values are parsed from the value labels rather than from the input
             // controls, so they reflect the last rounded or committed value and not text that is
             // still being typed.
