@@ -150,6 +150,40 @@ namespace Velrimex.COM
 
                 // Must come after base.Open because BaseStream throws before the port is open.
                 this.safebase_stream = this.BaseStream;
+
+                // Mono never raises DataReceived, so there a thread raises it while the port is open.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    new Thread(RaiseDataReceived) { IsBackground = true }.Start();
+                }
+            }
+
+            /// <summary>
+            /// Raises the recorded DataReceived handlers while bytes are waiting, until the port
+            /// closes (Mono only).
+            /// </summary>
+            private void RaiseDataReceived()
+            {
+                var args = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
+                try
+                {
+                    while (IsOpen)
+                    {
+                        if (BytesToRead > 0)
+                        {
+                            foreach (SerialDataReceivedEventHandler handler in data_received.ToArray())
+                            {
+                                handler(this, args);
+                            }
+                        }
+                        Thread.Sleep(1);
+                    }
+                }
+                catch (Exception)
+                {
+                    // The port was closed while it was being read.
+                }
             }
 
             /// <summary>
