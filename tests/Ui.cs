@@ -62,6 +62,9 @@ namespace Tests
 
         public void Dispose()
         {
+            // Closing as the user does stops the program's monitoring and closes its port.
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray()) form.Close();
+            Pump(500);
             timer.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
             // The program's events are static and meant for its one main window: forget this test's.

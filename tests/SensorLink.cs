@@ -1,0 +1,39 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace Tests
+{
+    /// <summary>
+    /// The sensor stand-in on a socat pty pair whose program end is linked as <see cref="Port"/>, as
+    /// stubs/start.sh sets it up. The test process must run with stubs/ptyshim preloaded.
+    /// </summary>
+    sealed class SensorLink : IDisposable
+    {
+        public const string Port = "/dev/ttyUSB8";
+        readonly string sensor_end = Path.Combine(Path.GetTempPath(), "eps-test-sensor-" + Guid.NewGuid().ToString("N"));
+        readonly Process socat, sensor;
+
+        public SensorLink(string arguments = "")
+        {
+            if ((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").IndexOf("ptyshim") < 0)
+                throw new InvalidOperationException("run the tests through stubs/with-shim.sh");
+            socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Port} pty,raw,echo=0,link={sensor_end}") { UseShellExecute = false });
+            while (!File.Exists(sensor_end)) Thread.Sleep(20);
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(SensorLink).Assembly.Location), "SensorStandIn.exe");
+            sensor = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {sensor_end} {arguments}") { UseShellExecute = false });
+            Thread.Sleep(300);
+        }
+
+        public void Dispose()
+        {
+            // Stopped with SIGTERM, so that socat removes its links.
+            foreach (var process in new[] { sensor, socat })
+            {
+                Process.Start("kill", process.Id.ToString()).WaitForExit();
+                process.WaitForExit();
+            }
+        }
+    }
+}
