@@ -109,5 +109,158 @@ namespace Tests
                     WaitFor(() => Lamp(monitor, 6) != off, 1000);
                 });
         }
+
+        static string AllText(Control control) => control.Text + string.Concat(control.Controls.Cast<Control>().Select(AllText));
+
+        [Fact]
+        public void SensorSettingSendsChangedValuesAndReadsThemBack()
+        {
+            using (new SensorLink())
+                Run(ui =>
+                {
+                    var main = Boot(ui);
+                    Field<TabControl>(main, "tabControl_Main").SelectedIndex = 1;
+                    Pump();
+                    var tab = Field<Tab_SensorSetting>(main, "tab_SensorSetting1");
+                    Call(tab, "button_Send_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("There are no parameters to send.", ui.Messages.Single());
+
+                    Field<NumericUpDown>(tab, "numericUpDown_Distance").Value = 80;
+                    Field<ComboBox>(tab, "comboBox_MeasureModeType").SelectedIndex = 1;
+                    Call(tab, "button_Send_Click", null, EventArgs.Empty);
+                    WaitForMessage(ui, main, "Sending of the following parameters is complete.\r・Measurement distance\r・Measurement modes");
+
+                    Field<NumericUpDown>(tab, "numericUpDown_Distance").Value = 30;
+                    Call(tab, "button_Read_Click", null, EventArgs.Empty);
+                    WaitForMessage(ui, main, "Receive complete.");
+                    var read = tab.GetSensorSetting();
+                    Assert.Equal(80, read.distance);
+                    Assert.Equal(MeasurementMode.HighVoltage, read.measurement_mode);
+                });
+        }
+
+        [Fact]
+        public void OutputSettingSendsDetailedThenSimpleAndReadsThemBack()
+        {
+            using (new SensorLink())
+                Run(ui =>
+                {
+                    var main = Boot(ui);
+                    Field<TabControl>(main, "tabControl_Main").SelectedIndex = 2;
+                    Pump();
+                    var tab = Field<Tab_OutputSetting>(main, "tab_OutputSetting1");
+                    var mode = Field<ComboBox>(tab, "comboBox_EasyPro");
+
+                    // CP1's new high band lies below the sensor's low band, so the low side goes first.
+                    mode.SelectedIndex = 2;
+                    Field<NumericUpDown>(tab, "numericUpDown_ProSet_ThresholdLow").Value = -1.0m;
+                    Field<NumericUpDown>(tab, "numericUpDown_ProSet_ThresholdHigh").Value = -0.5m;
+                    Call(tab, "button_Send_Click", null, EventArgs.Empty);
+                    WaitForMessage(ui, main, "Send complete.");
+
+                    mode.SelectedIndex = 1;
+                    Call(tab, "button_Read_Click", null, EventArgs.Empty);
+                    WaitForMessage(ui, main, "Receive complete.");
+                    Assert.Equal(2, mode.SelectedIndex);
+                    Assert.Equal(new[] { -0.5, -1.0 }, tab.GetOutputSetting().pro_output_data[0].threshold);
+
+                    mode.SelectedIndex = 1;
+                    Field<NumericUpDown>(tab, "numericUpDown_EasySet_Threshold").Value = 0.3m;
+                    Call(tab, "button_Send_Click", null, EventArgs.Empty);
+                    ui.Messages.Clear();
+                    WaitForMessage(ui, main, "Send complete.");
+                    mode.SelectedIndex = 2;
+                    Call(tab, "button_Read_Click", null, EventArgs.Empty);
+                    WaitForMessage(ui, main, "Receive complete.");
+                    Assert.Equal(1, mode.SelectedIndex);
+                    Assert.Equal(new[] { 0.3, -0.3 }, tab.GetOutputSetting().easy_output_data[0].threshold);
+                    Assert.DoesNotContain(ui.Messages, m => m.StartsWith("Failed"));
+                });
+        }
+
+        [Fact]
+        public void ErrorHistoryShowsAnErrorAndIsInitialized()
+        {
+            using (new SensorLink())
+                Run(ui =>
+                {
+                    var main = Boot(ui);
+                    // Another program on the closed port sends a command the sensor refuses.
+                    var monitor = Monitor(main);
+                    Call(monitor, "button_Port_Click", null, EventArgs.Empty);
+                    Pump(500);
+                    using (var port = new Velrimex.COM.SafetySerialPort(SensorLink.Port, 115200, System.IO.Ports.Parity.Odd))
+                    {
+                        port.Open();
+                        port.Write("@RP,99\r");
+                        Pump(300);
+                        port.Close();
+                    }
+                    Pump();
+                    Call(monitor, "button_Port_Click", null, EventArgs.Empty);
+
+                    var history = Field<TextBox>(main, "textBox_ErrorLog");
+                    WaitFor(() => history.Text.Contains("9:     41     Data error"));
+                    Call(main, "button_ErrorClear_Click", null, EventArgs.Empty);
+                    WaitForMessage(ui, main, "Initializing of the error history is complete.");
+                    WaitFor(() => history.Text.Contains("9:     0") && !history.Text.Contains("41"));
+                });
+        }
+
+        [Fact]
+        public void LogDisplayAndLogOutput()
+        {
+            using (new SensorLink())
+                Run(ui =>
+                {
+                    var main = Boot(ui);
+                    Click(main, "ToolStripMenuItem_Log_Display");
+                    var window = Field<LogWindow>(main, "log_window");
+                    Assert.True(window.Visible);
+                    Call(window, "button_DispChange_Click", null, EventArgs.Empty);
+                    WaitFor(() => Field<TextBox>(window, "textBox_Log").Lines.Length > 2);
+                    Call(window, "button_DispChange_Click", null, EventArgs.Empty);
+                    Field<RadioButton>(window, "radioButton_AllDisp").Checked = true;
+                    // Mono's rich text box appends more slowly than the monitor talks, and DoEvents
+                    // returns only when no message waits, so the traffic display is stopped after a
+                    // second from another thread before it is read.
+                    using (new System.Threading.Timer(_ => typeof(LogWindow).GetField("g_log_disp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(window, false), null, 1000, -1))
+                    {
+                        Call(window, "button_DispChange_Click", null, EventArgs.Empty);
+                        Pump(1500);
+                    }
+                    Assert.Contains("@RC", AllText(Field<Control>(window, "log1")));
+                    Call(window, "DisplayChange", false);
+
+                    string file = Path.Combine(Path.GetTempPath(), "eps_log_" + Guid.NewGuid().ToString("N") + ".csv");
+                    Call(main, "SaveLogOutput", file);
+                    Pump(1000);
+                    Click(main, "ToolStripMenuItem_Log_OutputStop");
+                    var rows = File.ReadAllLines(file);
+                    Pump(500);
+                    Assert.Equal(rows, File.ReadAllLines(file));
+                    Assert.True(rows.Length > 3);
+                    Assert.All(rows, row => int.Parse(row.Split(',').Last()));
+                    Assert.All(rows, row => Assert.Contains(DateTime.Now.ToString("yyyy"), row));
+                });
+        }
+
+        [Fact]
+        public void SensorVersionShowsTheSensorsVersion()
+        {
+            using (new SensorLink())
+                Run(ui =>
+                {
+                    string shown = null;
+                    ui.Answer = form =>
+                    {
+                        shown = AllText(form);
+                        form.Close();
+                    };
+                    var main = Boot(ui);
+                    Click(main, "ToolStripMenuItem_Version_Sensor");
+                    Assert.Contains("version  " + SensorStandIn.Sensor.Version, shown);
+                });
+        }
     }
 }

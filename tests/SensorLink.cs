@@ -7,11 +7,13 @@ namespace Tests
 {
     /// <summary>
     /// The sensor stand-in on a socat pty pair whose program end is linked as <see cref="Port"/>, as
-    /// stubs/start.sh sets it up. The test process must run with stubs/ptyshim preloaded.
+    /// stubs/start.sh sets it up; each link gets a port name of its own. The test process must run
+    /// with stubs/ptyshim preloaded.
     /// </summary>
     sealed class SensorLink : IDisposable
     {
-        public const string Port = "/dev/ttyUSB8";
+        static int count;
+        public static string Port { get; private set; }
         readonly string sensor_end = Path.Combine(Path.GetTempPath(), "eps-test-sensor-" + Guid.NewGuid().ToString("N"));
         readonly Process socat, sensor;
 
@@ -19,6 +21,7 @@ namespace Tests
         {
             if ((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").IndexOf("ptyshim") < 0)
                 throw new InvalidOperationException("run the tests through stubs/with-shim.sh");
+            Port = "/dev/ttyUSB" + (80 + count++ % 20);
             socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Port} pty,raw,echo=0,link={sensor_end}") { UseShellExecute = false });
             while (!File.Exists(sensor_end)) Thread.Sleep(20);
             string exe = Path.Combine(Path.GetDirectoryName(typeof(SensorLink).Assembly.Location), "SensorStandIn.exe");
