@@ -345,7 +345,7 @@ namespace Velrimex
 		private List<HexAddressSegment> address_segments;
 
 		/// <param name="undefined">データが貧弱な場合、未定義部分に格納する値。</param>
-		public HexFileStreamReader(string path, byte undefined = 0xFF) : this(new HexFileStreamSource(path), undefined) { }
+		public HexFileStreamReader(string path, byte undefined = 0xFF) : this(new HexFileStreamSource(path), undefined) { this.Path = path; }
 		public HexFileStreamReader(IHexStreamSource source, byte undefined = 0xFF)
 		{
 			this.Undefined = undefined;
@@ -429,7 +429,8 @@ namespace Velrimex
 		{
 			var result = this.address_segments.FindAll(h => h.StartAddress <= (address + length - 1) && address <= h.EndAddress);
 
-			uint emptyline = address;
+			// The last address already filled: the one before the first address read.
+			uint emptyline = address - 1;
 			var bytelist = new List<byte>();
 			foreach (var root in result)
 			{

@@ -73,7 +73,7 @@ namespace Velrimex.Helper
         {
             // Searches backward for the first byte and checks a full match at each candidate; an
             // empty findlist throws at findlist[0].
-            while ((findlist.Length - 1 <= start_index) && (start_index < buffer.Length))
+            while ((0 <= start_index) && (start_index < buffer.Length))
             {
                 // findlistの先頭のバイトが見つかるまで回し続ける
                 int index = System.Array.LastIndexOf(buffer, findlist[0], start_index);
