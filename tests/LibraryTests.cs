@@ -105,6 +105,9 @@ namespace Tests
                 {
                     var port = new SafetySerialPort(SensorLink.Port, 115200, Parity.Odd);
                     var box = new PortConnectCheckBox();
+                    var form = new Form();
+                    form.Controls.Add(box);
+                    form.Show();
                     int opened = 0, closed = 0;
                     box.Opened += (s, e) => { port.Open(); opened++; };
                     box.Closed += (s, e) => { port.Close(); closed++; };
