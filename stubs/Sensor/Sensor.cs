@@ -13,6 +13,7 @@
 //   @VERSION         version string; @ZERO takes the current value as zero
 // Errors: 40 malformed or unknown command, 41 unknown parameter or value out of range,
 // 43 a threshold write that leaves threshold-high - hysteresis-high below threshold-low + hysteresis-low.
+// Started as `SensorStandIn.exe <pty> etr <definition.xml>` it stands for an ETR controller (Etr.cs).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -152,7 +153,8 @@ namespace SensorStandIn
 
         static void Main(string[] args)
         {
-            var sensor = new Sensor(args.Contains("analog"));
+            // `etr <definition>` answers as an ETR controller instead (Etr.cs).
+            System.Func<string, string> answer = args.Length > 2 && args[1] == "etr" ? new Etr(args[2]).Answer : (System.Func<string, string>)new Sensor(args.Contains("analog")).Answer;
             // Reading and writing go through streams of their own: one stream doing both sends back
             // what it has read.
             using (var port = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
@@ -168,7 +170,7 @@ namespace SensorStandIn
                         line.Append((char)c);
                         continue;
                     }
-                    byte[] reply = Encoding.ASCII.GetBytes(sensor.Answer(line.ToString()) + "\r");
+                    byte[] reply = Encoding.ASCII.GetBytes(answer(line.ToString()) + "\r");
                     line.Clear();
                     reply_port.Write(reply, 0, reply.Length);
                     reply_port.Flush();

@@ -113,8 +113,7 @@ namespace Velrimex.ETR
                     {
                         if (master.Checked)
                         {
-                            // The open level is fixed at 96 and 0 closes; the command prefix
-                            // already ends with a space.
+                            // The open level is fixed at 96 and 0 closes.
                             transceiver.Transmit(Owner, new StandardCommand(master_command + " 96", this.ReceiveInterpreter));
                         }
                         else
@@ -150,7 +149,7 @@ namespace Velrimex.ETR
         private void charge_switch_Click(object sender, EventArgs e)
         {
             OpenOrClose(this.btn_charge_switch, this.btn_exhaust_switch,
-                        charge_command + " ",
+                        charge_command,
                         new CheckedChanged(this.exhaust_switch_Click),
                         e);
         }
@@ -162,7 +161,7 @@ namespace Velrimex.ETR
         private void exhaust_switch_Click(object sender, EventArgs e)
         {
             OpenOrClose(this.btn_exhaust_switch, this.btn_charge_switch,
-                        exhaust_command + " ",
+                        exhaust_command,
                         new CheckedChanged(this.charge_switch_Click),
                         e);
         }

@@ -27,8 +27,8 @@ namespace Velrimex.ETR.MPSCtrl
                     if (array.Length > 3)
                     {
                         // With four parts the data is the third part; with more parts the
-                        // remaining parts are joined, which keeps the trailing status as well.
-                        data = 4 == array.Length ? array[2] : string.Join(" ", array, 2, array.Length - 2);
+                        // parts between the node and the trailing status are joined.
+                        data = 4 == array.Length ? array[2] : string.Join(" ", array, 2, array.Length - 3);
                     }
                     return new MPSCtrlReply(buffer, array[0], int.Parse(array[1]), data, match.Groups[1].Value == "OK");
                 }
