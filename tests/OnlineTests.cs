@@ -164,16 +164,22 @@ namespace Tests
                     Assert.Equal(2, mode.SelectedIndex);
                     Assert.Equal(new[] { -0.5, -1.0 }, tab.GetOutputSetting().pro_output_data[0].threshold);
 
+                    // Simple judgment, Inside and then High/Low: the judgment mode goes back to High/Low.
                     mode.SelectedIndex = 1;
                     Field<NumericUpDown>(tab, "numericUpDown_EasySet_Threshold").Value = 0.3m;
-                    Call(tab, "button_Send_Click", null, EventArgs.Empty);
-                    ui.Messages.Clear();
-                    WaitForMessage(ui, main, "Send complete.");
+                    foreach (int pair in new[] { 1, 0 })
+                    {
+                        Field<ComboBox>(tab, "comboBox_EasySet_OutputMode").SelectedIndex = pair;
+                        ui.Messages.Clear();
+                        Call(tab, "button_Send_Click", null, EventArgs.Empty);
+                        WaitForMessage(ui, main, "Send complete.");
+                    }
                     mode.SelectedIndex = 2;
                     Call(tab, "button_Read_Click", null, EventArgs.Empty);
                     WaitForMessage(ui, main, "Receive complete.");
                     Assert.Equal(1, mode.SelectedIndex);
                     Assert.Equal(new[] { 0.3, -0.3 }, tab.GetOutputSetting().easy_output_data[0].threshold);
+                    Assert.Equal(new[] { OutputMode.High, OutputMode.Low }, tab.GetOutputSetting().easy_output_data.Select(d => d.mode).ToArray());
                     Assert.DoesNotContain(ui.Messages, m => m.StartsWith("Failed"));
                 });
         }
