@@ -31,7 +31,7 @@ namespace Tests
 
         static string DefinitionFile()
         {
-            var file = Path.Combine(Path.GetTempPath(), "etr_" + Guid.NewGuid().ToString("N") + ".xml");
+            var file = Temp(".xml");
             System.IO.File.WriteAllText(file, Definition, Velrimex.Text.Encoding.Shift_JIS);
             return file;
         }

@@ -12,7 +12,6 @@ namespace Tests
     /// <summary>The library's definition files, parameter grid, Intel HEX reading and helpers.</summary>
     public class LibraryDataTests
     {
-        static string Temp(string name) => Path.Combine(Path.GetTempPath(), "vx_" + Guid.NewGuid().ToString("N") + name);
 
         const string Definition = @"<?xml version=""1.0"" encoding=""shift_jis""?>
 <DeviceInfo Id=""DEV"" Version=""1.0"">

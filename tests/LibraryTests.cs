@@ -14,7 +14,6 @@ namespace Tests
     /// <summary>The library's public calls, as a caller uses them.</summary>
     public class LibraryTests
     {
-        static string Temp(string name) => Path.Combine(Path.GetTempPath(), "vx_" + Guid.NewGuid().ToString("N") + name);
 
         static SafetySerialPort OpenSensorPort()
         {
@@ -95,7 +94,6 @@ namespace Tests
                 });
         }
 
-        static string AllText(Control control) => control.Text + string.Concat(control.Controls.Cast<Control>().Select(AllText));
 
         [Fact]
         public void PortConnectCheckBoxOpensAndClosesThePort()

@@ -14,7 +14,6 @@ namespace Tests
     {
         static readonly Encoding Sjis = Encoding.GetEncoding("shift_jis");
 
-        static string Temp(string name) => Path.Combine(Path.GetTempPath(), "eps_" + Guid.NewGuid().ToString("N") + name);
 
         static void Select(MainForm main, int tab)
         {

@@ -110,7 +110,6 @@ namespace Tests
                 });
         }
 
-        static string AllText(Control control) => control.Text + string.Concat(control.Controls.Cast<Control>().Select(AllText));
 
         [Fact]
         public void SensorSettingSendsChangedValuesAndReadsThemBack()
@@ -238,7 +237,7 @@ namespace Tests
                     Assert.Contains("@RC", AllText(Field<Control>(window, "log1")));
                     Call(window, "DisplayChange", false);
 
-                    string file = Path.Combine(Path.GetTempPath(), "eps_log_" + Guid.NewGuid().ToString("N") + ".csv");
+                    string file = Temp("log.csv");
                     Call(main, "SaveLogOutput", file);
                     Pump(1000);
                     Click(main, "ToolStripMenuItem_Log_OutputStop");

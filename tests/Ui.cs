@@ -125,6 +125,12 @@ namespace Tests
             return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
         }
 
+        /// <summary>A new file name in the temporary folder.</summary>
+        public static string Temp(string name) => System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eps_" + Guid.NewGuid().ToString("N") + name);
+
+        /// <summary>The texts of a control and of all the controls inside it.</summary>
+        public static string AllText(Control control) => control.Text + string.Concat(control.Controls.Cast<Control>().Select(AllText));
+
         /// <summary>Clicks a private button or menu item of a form or control.</summary>
         public static void Click(object owner, string name)
         {
