@@ -2139,6 +2139,24 @@ namespace ElectricPotentialSensor_SupportSoftware
         }
 
         /// <summary>
+        /// Mono measures the font for AutoScaleMode.Font by its text height (13 px for Arial 9 here),
+        /// not by its line height as Windows does (15 px, the designed AutoScaleDimensions), so there
+        /// the form would shrink while the monitor and sensor setting pages keep their size, and the
+        /// output setting page would keep its height in a shorter tab. Under Mono the form keeps its
+        /// designed size, as Windows shows it.
+        /// </summary>
+        protected override bool ScaleChildren => Type.GetType("Mono.Runtime") == null && base.ScaleChildren;
+
+        /// <summary>See ScaleChildren.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.ScaleControl(factor, specified);
+            }
+        }
+
+        /// <summary>
         /// フォームのコントロールを生成・配置する
         /// </summary>
         private void InitializeComponent()

@@ -49,8 +49,15 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// </summary>
         int[] g_pro_graph_max_index = new int[2];
 
+        /// <summary>
+        /// Size once the designer's layout is scaled. Mono moves only visible anchored controls when
+        /// this control is resized, so the hidden ones follow from this size on first show.
+        /// </summary>
+        Size g_built_size;
+
         public Tab_OutputSetting(){
             InitializeComponent();
+            g_built_size = Size;
 
             comboBox_EasyPro.SelectedIndex = 0;
 
@@ -858,6 +865,20 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// </summary>
         private void Tab_OutputSetting_VisibleChanged(System.Object sender, System.EventArgs e) {
             if (!g_initialization_end && Visible) {
+                // Under Mono the panels and buttons hidden until now have not followed this
+                // control's size since it was built: they are anchored here as Windows does.
+                if (Type.GetType("Mono.Runtime") != null) {
+                    int dx = Width - g_built_size.Width, dy = Height - g_built_size.Height;
+                    foreach (Control c in Controls) {
+                        if (!c.Visible) {
+                            AnchorStyles h = c.Anchor & (AnchorStyles.Left | AnchorStyles.Right), v = c.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom);
+                            c.SetBounds(c.Left + (h == AnchorStyles.Right ? dx : h == AnchorStyles.None ? dx / 2 : 0),
+                                c.Top + (v == AnchorStyles.Bottom ? dy : v == AnchorStyles.None ? dy / 2 : 0),
+                                c.Width + (h == (AnchorStyles.Left | AnchorStyles.Right) ? dx : 0),
+                                c.Height + (v == (AnchorStyles.Top | AnchorStyles.Bottom) ? dy : 0));
+                        }
+                    }
+                }
                 SensorTypeSetting(g_switch_output_type);
                 EasySetInitialize();
                 ProSetInitialize();
