@@ -53,6 +53,9 @@ namespace Tests
             Assert.ThrowsAny<InvalidOperationException>(() => DeviceInfo.Read(Definition.Replace(@" Visible=""true"" ReadOnly=""false"" Configurable=""true"">
     <Name>距離", @" ReadOnly=""false"" Configurable=""true"">
     <Name>距離")));
+            // A Text without Type is refused as well: the grid reads its Type on every edit.
+            var refused = Assert.ThrowsAny<InvalidOperationException>(() => DeviceInfo.Read(Definition.Replace(@"<Text Type=""string"" />", "<Text />")));
+            Assert.Contains("Type", refused.InnerException.Message);
 
             var values = new DeviceInfoValue("DEV", "1.0", new[] { new DeviceParameterValue(10, "60"), new DeviceParameterValue(99, "x") }.ToList());
             Assert.Equal(99, info.FindMismatchID(values));
