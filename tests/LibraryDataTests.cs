@@ -80,8 +80,18 @@ namespace Tests
                 Assert.True(grid.InputCellOf(30).ReadOnly);
                 Assert.False(grid.ReadOnlyRows.Single(r => (int)r.Cells[0].Value == 30).Visible);
 
-                // An integer parameter refuses other text.
+                // A click on a List cell starts its edit (the F4 it sends) and leaves its value;
+                // choosing another item sets it.
                 var body = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                body.CurrentCell = grid.InputCellOf(20);
+                body.BeginEdit(true);
+                Pump();
+                Assert.Equal("B", grid.InputCellOf(20).Value);
+                ((ComboBox)body.EditingControl).SelectedIndex = 0;
+                body.EndEdit();
+                Assert.Equal("A", grid.InputCellOf(20).Value);
+
+                // An integer parameter refuses other text.
                 var row = grid.InputCellOf(10).RowIndex;
                 var validating = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
                     System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, new object[] { 2, row, "abc" }, null);

@@ -110,6 +110,13 @@ namespace Velrimex.Configuration
 		{
 			InitializeComponent();
 
+			// Mono creates the BindingContext on the first edit of a combo cell, and its rebind
+			// ends that edit with the cell emptied: there it is created here, before any edit.
+			if(Type.GetType("Mono.Runtime") != null)
+			{
+				GC.KeepAlive(BindingContext);
+			}
+
 			// 入力値が不正な場合に入力を不可にする
 			body.CellValidating += (sender, e) =>
 			{
