@@ -179,7 +179,7 @@ namespace Tests
         }
 
         [Fact]
-        public void VersionWindowWithAnIcon()
+        public void VersionWindowWithAndWithoutAnIcon()
         {
             Run(ui =>
             {
@@ -193,6 +193,9 @@ namespace Tests
                 owner.Show();
                 VersionForm.ShowDialog(owner, System.Drawing.SystemIcons.Information, "a message");
                 Assert.Contains("a message", shown);
+                // Without an icon the program's own is asked for; none is found here, so the stock one is shown.
+                VersionForm.ShowDialog(owner, "no icon");
+                Assert.Contains("no icon", shown);
             });
         }
 
