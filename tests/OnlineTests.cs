@@ -152,10 +152,11 @@ namespace Tests
 
                     // CP1's new high band lies below the sensor's low band, so the low side goes first.
                     mode.SelectedIndex = 2;
-                    // At the window's own size the buttons lie inside the page and the graphs inside their box.
+                    // At the window's own size the buttons lie inside the page, and the detailed graphs'
+                    // box, hidden until now, has followed the page as the simple one has.
                     foreach (var button in new[] { "button_Initialization", "button_Read", "button_Send" }.Select(name => Field<Button>(tab, name)))
                         Assert.True(button.Visible && tab.Parent.ClientRectangle.Contains(new Rectangle(tab.Left + button.Left, tab.Top + button.Top, button.Width, button.Height)), button.Name);
-                    Assert.True(Field<GroupBox>(tab, "groupBox_ProSet_Graph").ClientRectangle.Contains(Field<Control>(tab, "outputSettingGraph_ProSetGraph_CP1").Bounds));
+                    Assert.Equal(Field<GroupBox>(tab, "groupBox_EasySet_Graph").Bottom, Field<GroupBox>(tab, "groupBox_ProSet_Graph").Bottom);
                     Field<NumericUpDown>(tab, "numericUpDown_ProSet_ThresholdLow").Value = -1.0m;
                     Field<NumericUpDown>(tab, "numericUpDown_ProSet_ThresholdHigh").Value = -0.5m;
                     Call(tab, "button_Send_Click", null, EventArgs.Empty);
