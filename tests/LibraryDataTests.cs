@@ -150,12 +150,12 @@ namespace Tests
             Assert.Throws<FileNotFoundException>(() => Velrimex.File.FilesExists(new[] { Temp("missing") }));
             Assert.True(Velrimex.Forms.Application.InLogicalDrive());
 
-            var dir = Temp("log");
+            var dir = Directory.CreateDirectory(Temp("log")).FullName;
             var writer = new ErrorLog.Writer(dir);
             writer.WriteLine("went wrong");
             // The writer keeps its file open for good (Dispose leaves it); its own stream is closed here.
             ((TextWriter)typeof(ErrorLog.Writer).GetProperty("Body", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(writer)).Close();
-            Assert.Contains("went wrong", System.IO.File.ReadAllText(dir + @"\error.log"));
+            Assert.Contains("went wrong", System.IO.File.ReadAllText(Path.Combine(dir, "error.log")));
 
             Run(ui =>
             {

@@ -18,9 +18,9 @@ namespace Velrimex
 			{
 				var fullpath = directory;
 
-				if (!fullpath.EndsWith(@"\"))
+				if (!fullpath.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
-					fullpath += @"\";
+					fullpath += Path.DirectorySeparatorChar;
 				}
 
 				this.Body = new StreamWriter(CreateOrOpen(fullpath + FileName));
