@@ -144,11 +144,21 @@ namespace Tests
 
                 var owner = new Form();
                 owner.Show();
+                bool? cancel_in_view = null;
+                var look = new Timer { Interval = 50 };
+                look.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Velrimex.Threading.ProgressForm>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null) cancel_in_view = dialog.ClientRectangle.Contains(Field<Button>(dialog, "cancel").Bounds);
+                };
+                look.Start();
                 Assert.Equal("done", Velrimex.Threading.SafetyThread<string>.Start((ref bool stop, object context) =>
                 {
                     System.Threading.Thread.Sleep(300);
                     return "done";
                 }, null, owner, "working"));
+                look.Stop();
+                Assert.True(cancel_in_view);
 
                 var first = new CountingState(2);
                 var second = new CountingState(1);

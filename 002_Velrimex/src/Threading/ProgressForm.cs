@@ -43,6 +43,15 @@ namespace Velrimex.Threading
 
         }
 
+        protected override void OnTextChanged(EventArgs e) {
+            base.OnTextChanged(e);
+            if (Type.GetType("Mono.Runtime") != null) {
+                // Without a control box Mono leaves the caption out of the window's size while the text is
+                // empty, and keeps that size when the text comes; the size is taken again from the client size.
+                this.ClientSize = this.ClientSize;
+            }
+        }
+
         private void tm_checker_Tick(object sender, EventArgs e) {
             if (null != thread) {
                 // When the work ends, the dialog closes with OK; both timers are then stopped.
