@@ -111,6 +111,15 @@ namespace Tests
                 Assert.False((bool)Call(main, "ReadFileSetting", empty));
                 Assert.Equal(new[] { "Save completed." }.Concat(Enumerable.Repeat("Setting file is corrupt.", 5)).Concat(new[] { "Cannot open setting file." }), ui.Messages);
 
+                // A file that another program holds open is neither written nor read.
+                ui.Messages.Clear();
+                using (File.Open(good, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Assert.False((bool)Call(main, "SaveSetting", good));
+                    Assert.False((bool)Call(main, "ReadFileSetting", good));
+                }
+                Assert.Equal(new[] { "File cannot be accessed.", "Cannot open setting file." }, ui.Messages);
+
                 var after = Temp("after.csv");
                 Call(main, "SaveSetting", after);
                 Assert.Equal(lines.Skip(1), File.ReadAllLines(after, Sjis).Skip(1));
@@ -135,6 +144,14 @@ namespace Tests
 
                 low.Value = -0.2m;
                 Assert.Equal(-0.2, tab.GetOutputSetting().pro_output_data[0].threshold[1]);
+
+                // Inside, with the low threshold below the graph's ±2 kV: the wave below the high one is drawn as on.
+                Field<ComboBox>(tab, "comboBox_ProSet_OutputMode").SelectedIndex = 2;
+                low.Value = -3m;
+                var graph = Field<OutputSettingGraph>(tab, "outputSettingGraph_ProSetGraph_CP1");
+                var image = (System.Drawing.Bitmap)Field<PictureBox>(graph, "pictureBox_OutputSettingGraph").Image;
+                int on = Field<System.Drawing.Pen>(graph, "g_pen_wave_on").Color.ToArgb();
+                Assert.Contains(Enumerable.Range(0, image.Width * image.Height), i => image.GetPixel(i % image.Width, i / image.Width).ToArgb() == on);
             });
         }
 

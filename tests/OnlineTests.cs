@@ -135,6 +135,14 @@ namespace Tests
                     var read = tab.GetSensorSetting();
                     Assert.Equal(80, read.distance);
                     Assert.Equal(MeasurementMode.HighVoltage, read.measurement_mode);
+
+                    // Opening the port again reads everything, the output setting too.
+                    var output = Field<Tab_OutputSetting>(main, "tab_OutputSetting1").GetOutputSetting().pro_output_data[0];
+                    output.threshold[0] = 1.5;
+                    Call(Monitor(main), "button_Port_Click", null, EventArgs.Empty);
+                    Pump();
+                    Call(Monitor(main), "button_Port_Click", null, EventArgs.Empty);
+                    WaitFor(() => output.threshold[0] != 1.5);
                 });
         }
 
@@ -243,6 +251,9 @@ namespace Tests
                     Call(window, "DisplayChange", false);
 
                     string file = Temp("log.csv");
+                    using (File.Create(file))
+                        Call(main, "SaveLogOutput", file);
+                    Assert.Equal(new[] { "File cannot be accessed." }, ui.Messages);
                     Call(main, "SaveLogOutput", file);
                     Pump(1000);
                     Click(main, "ToolStripMenuItem_Log_OutputStop");

@@ -45,6 +45,8 @@ namespace ElectricPotentialSensor_SupportSoftware
         private bool g_log_output = false;
         /// <summary>ログ出力用のファイルストリーム</summary>
         private StreamWriter g_log_output_file;
+        /// <summary>Held while the log file is written or closed, as the monitor thread writes it</summary>
+        private object g_log_output_lock = new object();
 
         /// <summary>出力形式であるか</summary>
         private bool g_switch_output_type = true;
@@ -268,9 +270,12 @@ namespace ElectricPotentialSensor_SupportSoftware
             // Closing is skipped when no log is open, so calling this more than once does nothing.
             if (g_log_output && g_log_output_file != null)
             {
-                g_log_output_file.Close();
-                g_log_output = false;
-                g_log_output_file = null;
+                lock(g_log_output_lock)
+                {
+                    g_log_output_file.Close();
+                    g_log_output = false;
+                    g_log_output_file = null;
+                }
                 ToolStripMenuItem_Log_Output.Checked = false;
                 ToolStripMenuItem_Log_Output.Enabled = true;
                 ToolStripMenuItem_Log_OutputStop.Enabled = false;
@@ -319,6 +324,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                 }
 
                 //パラメータ取得
+                g_read_setting = CommandContents.AllSetting;
                 parameter_read_thread = new Velrimex.Threading.SafetyThread<bool>(
                     ParameterReadTask);
                 parameter_read_thread.Start(); 
@@ -373,6 +379,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     safetySerialPort1.Close();
                     return;
                 }
+                g_read_setting = CommandContents.AllSetting;
                 parameter_read_thread = new Velrimex.Threading.SafetyThread<bool>(
                     ParameterReadTask);
                 parameter_read_thread.Start();
@@ -1342,16 +1349,19 @@ namespace ElectricPotentialSensor_SupportSoftware
                             log_window.LogWriteValueData(measurement_time.ToString() + "    " + measurement_value_command.Reply.Data.String);
                         }
                         //ロガー出力していたら
-                        if(g_log_output && g_log_output_file != null)
+                        lock(g_log_output_lock)
                         {
-                            //ログファイルに出力
-                            g_log_output_file.Write(measurement_time.ToLongDateString());
-                            g_log_output_file.Write(",");
-                            g_log_output_file.Write(measurement_time.ToLongTimeString());
-                            g_log_output_file.Write(",");
-                            g_log_output_file.Write(measurement_value_command.Reply.Data.String);
-                            g_log_output_file.Write("\r\n");
-                            g_log_output_file.Flush();
+                            if(g_log_output && g_log_output_file != null)
+                            {
+                                //ログファイルに出力
+                                g_log_output_file.Write(measurement_time.ToLongDateString());
+                                g_log_output_file.Write(",");
+                                g_log_output_file.Write(measurement_time.ToLongTimeString());
+                                g_log_output_file.Write(",");
+                                g_log_output_file.Write(measurement_value_command.Reply.Data.String);
+                                g_log_output_file.Write("\r\n");
+                                g_log_output_file.Flush();
+                            }
                         }
                         break;
                     }
@@ -1504,7 +1514,11 @@ namespace ElectricPotentialSensor_SupportSoftware
 
             if(g_log_output && g_log_output_file != null)
             {
-                g_log_output_file.Close();
+                lock(g_log_output_lock)
+                {
+                    g_log_output_file.Close();
+                    g_log_output = false;
+                }
             }
             
             //保存用のフォルダ名を保存
@@ -1539,11 +1553,10 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// <remarks>csvファイルを想定している</remarks>
         private bool SaveSetting(string file_name)
         {
-            // The file is opened before the try block, so an open failure is thrown to the caller
-            // instead of showing the message below.
-            StreamWriter stream_writer = new StreamWriter(file_name, false, Encoding.GetEncoding("shift_jis")); 
+            StreamWriter stream_writer = null;
 			
             try{
+                stream_writer = new StreamWriter(file_name, false, Encoding.GetEncoding("shift_jis")); 
                 //出力設定を取得
                 SaveData save_data = tab_OutputSetting1.GetOutputSetting();
                 //センサ設定を取得
@@ -1627,7 +1640,10 @@ namespace ElectricPotentialSensor_SupportSoftware
             }
             finally
             {
-                stream_writer.Close();
+                if(stream_writer != null)
+                {
+                    stream_writer.Close();
+                }
             }
         }
 
@@ -1680,7 +1696,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         {
             // This UTF-8 reader is only opened and closed; it fails early if the file cannot be
             // opened. The content is read through the Shift_JIS reader.
-            StreamReader stream_reader = new StreamReader(file_name, new UTF8Encoding(false));
+            StreamReader stream_reader = null;
             //Shift_JIS読み取り用
             StreamReader sjis_reader = null;
             
@@ -1690,6 +1706,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             string[][] read_data = new string[SwitchTypeSaveStrItemNum][];
 
             try{
+                stream_reader = new StreamReader(file_name, new UTF8Encoding(false));
                 //Shift_JIS読み取り
                 sjis_reader = new StreamReader(file_name, Encoding.GetEncoding("Shift_JIS"));
                 
@@ -1843,7 +1860,10 @@ namespace ElectricPotentialSensor_SupportSoftware
             }
             finally
             {
-                stream_reader.Close();
+                if(stream_reader != null)
+                {
+                    stream_reader.Close();
+                }
                 if(sjis_reader != null)
                 {
                     sjis_reader.Close();
@@ -1890,6 +1910,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             // No completion box is shown; success is judged here by polling the reply.
             g_command_message_display = false;
             CommandSendCompletionMessage = "Send complete.";
+            g_send_setting = CommandContents.Calibration;
             //コマンド送信
             sensor_setting_send_thread = new Velrimex.Threading.SafetyThread<bool>(
                     this.CommandSendTask);
@@ -1979,7 +2000,14 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// <param name="file_name">出力先のファイル名</param>
         private void SaveLogOutput(string file_name)
         {
-            g_log_output_file = new System.IO.StreamWriter(file_name, false, System.Text.Encoding.GetEncoding("shift_jis")); 
+            try{
+                g_log_output_file = new System.IO.StreamWriter(file_name, false, System.Text.Encoding.GetEncoding("shift_jis")); 
+            }
+            catch
+            {
+                MessageBox.Show("File cannot be accessed.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             g_log_output = true;
             ToolStripMenuItem_Log_Output.Checked = true;
             ToolStripMenuItem_Log_Output.Enabled = false;
@@ -2059,6 +2087,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     tab_Monitor1.PortButtonTextChange(true);
                     
                     //パラメータ格納
+                    g_read_setting = CommandContents.AllSetting;
                     parameter_read_thread = new Velrimex.Threading.SafetyThread<bool>(
                         ParameterReadTask);
                     parameter_read_thread.Start(); 
@@ -2115,6 +2144,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                 g_command_message_display = true;
                 
                 CommandSendCompletionMessage = "Initializing of the error history is complete.";
+                g_send_setting = CommandContents.Calibration;
                 //スレッドでコマンド送信
                 sensor_setting_send_thread = new Velrimex.Threading.SafetyThread<bool>(
                     CommandSendTask);

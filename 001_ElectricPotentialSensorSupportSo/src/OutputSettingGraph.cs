@@ -64,8 +64,9 @@ namespace ElectricPotentialSensor_SupportSoftware
         }
         /// <summary>
         /// Finds the step whose band [i·w, (i+1)·w) holds the threshold and returns that step's
-        /// row, so lines snap to the grid. It returns 0, the top row, if no band matches. The loop
-        /// adds w to i, which also counts steps, so this is slow for small w.
+        /// row, so lines snap to the grid. A threshold that no band holds, such as one outside the
+        /// visible range, gets its own row, above or below the graph. The loop adds w to i, which
+        /// also counts steps, so this is slow for small w.
         /// </summary>
         private double LinePosition(double threshold)
         {
@@ -76,7 +77,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     return CoordinateTransformation(i);
                 }
             }
-            return 0;
+            return CoordinateTransformation(threshold / g_value_width);
         }
         #endregion
         #region 出力波形描画

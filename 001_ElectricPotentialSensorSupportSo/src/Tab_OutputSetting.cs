@@ -109,10 +109,8 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// </summary>
         public void OnlineModeSetting(bool online_mode) {
             g_online_mode = online_mode;
-            if (!online_mode&&this.Visible){
-                Invoke((MethodInvoker)(() => {
-                    label_SensorOutputType.Text = "Current sensor setting：――";
-                }));
+            if (!online_mode){
+                label_SensorOutputType.Text = "Current sensor setting：――";
             }
         }
 
@@ -617,7 +615,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                 }
             }
 
-            nud.Select(0, nud.Value.ToString().Length);
+            nud.Select(0, nud.Text.Length);
         }
 
         private void numericUpDown_Leave(object sender, EventArgs e) {
@@ -831,7 +829,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         private void numericUpDown_MouseClick(object sender, MouseEventArgs e) {
             if (g_first_focus) {
                 NumericUpDown nud = (NumericUpDown)sender;
-                nud.Select(0, nud.Value.ToString().Length);
+                nud.Select(0, nud.Text.Length);
                 g_first_focus = false;
             }
         }

@@ -318,10 +318,11 @@ namespace ElectricPotentialSensor_SupportSoftware
         protected override bool ProcessTabKey(bool forward)
         {
             // Tab navigation already selects the text in Enter, so the next mouse click must not
-            // select it again.
+            // select it again. The flag is cleared after the move, whose Leave sets it.
+            bool result = base.ProcessTabKey(forward);
             g_first_focus = false;
 
-            return base.ProcessTabKey(forward);
+            return result;
         }
 
         //=============================================
