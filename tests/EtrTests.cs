@@ -89,6 +89,9 @@ namespace Tests
                 Assert.False(Helper.SamplingAndShowMessageBox(form, io, () => DialogResult.Cancel, "input_signal", ref average, 10, Velrimex.ETR.StandardCommand.StandardReceiveInterpreter));
                 Assert.True(Helper.SamplingAndShowMessageBox(form, io, () => DialogResult.OK, "input_signal", ref average, 10, Velrimex.ETR.StandardCommand.StandardReceiveInterpreter));
                 Assert.Equal(1070, average);
+                // A sampling the controller refuses fails and leaves the average as it was.
+                Assert.False(Helper.SamplingAndShowMessageBox(form, io, () => DialogResult.OK, "no_signal", ref average, 10, Velrimex.ETR.StandardCommand.StandardReceiveInterpreter));
+                Assert.Equal(1070, average);
             }, false);
         }
 
@@ -149,6 +152,9 @@ namespace Tests
                 var sensor = new PressureSensor(new Pressure(0, 0), new Pressure(1000, 500));
                 Assert.Equal(151, sensor.KiloPascalFrom(301));
                 Assert.Equal(300, sensor.ADFrom(150));
+                var offset = new PressureSensor(new Pressure(100, 10), new Pressure(1100, 510));
+                Assert.Equal(161, offset.KiloPascalFrom(401));
+                Assert.Equal(400, offset.ADFrom(160));
             });
         }
 

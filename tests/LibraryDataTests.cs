@@ -142,6 +142,7 @@ namespace Tests
             Assert.Equal(1.23, Velrimex.Helper.Math.Floor(1.239, 2), 6);
             Assert.Equal(new uint[] { 12, 8 }, new[] { Velrimex.Helper.Math.RoundUp(10, 4), Velrimex.Helper.Math.RoundDown(10u, 4u) });
             Assert.Equal(new[] { "a2", "a10", "b1" }, new[] { "a10", "b1", "a2" }.OrderBy(s => s, new LessAdapter()).ToArray());
+            Assert.Equal(new[] { "log20261213090000", "log20261213144500" }, new[] { "log20261213144500", "log20261213090000" }.OrderBy(s => s, new LessAdapter()).ToArray());
             Assert.Equal(0x44332211u, Endian.Reverse(0x11223344));
             Assert.Equal(new byte[] { 0x83, 0x65 }, Velrimex.Text.Encoding.Shift_JIS.GetBytes("テ"));
             var items = new System.Collections.Generic.List<int>();
@@ -153,14 +154,14 @@ namespace Tests
             var dir = Directory.CreateDirectory(Temp("log")).FullName;
             var writer = new ErrorLog.Writer(dir);
             writer.WriteLine("went wrong");
-            // The writer keeps its file open for good (Dispose leaves it); its own stream is closed here.
-            ((TextWriter)typeof(ErrorLog.Writer).GetProperty("Body", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(writer)).Close();
+            writer.Dispose();
             Assert.Contains("went wrong", System.IO.File.ReadAllText(Path.Combine(dir, "error.log")));
 
             Run(ui =>
             {
                 var box = new Velrimex.RichTextBox();
-                box.AppendText("red", System.Drawing.Color.Red);
+                box.AppendText("\bred", System.Drawing.Color.Red);
+                Assert.Equal("red", box.Text);
                 box.Select(0, 1);
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), box.SelectionColor.ToArgb());
 

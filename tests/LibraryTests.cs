@@ -61,8 +61,45 @@ namespace Tests
                     Assert.True(transceiver.Transmit(owner, value) == TransmitResult.OK);
                     Assert.True(transceiver.ForceTransmit(owner, new StandardCommand("@VERSION")) == TransmitResult.OK);
                     int.Parse(value.Reply.Data.String);
-                    port.Close();
+
+                    // A char range after a double-byte character is sent as that range alone.
+                    string replies = "";
+                    io.DataReceived += (s, e) => replies += e.Parameter;
+                    port.Write("あ@RTYPE\r".ToCharArray(), 1, 7);
+                    WaitFor(() => replies.Contains("OK,1\r"));
+
+                    // Closed from a thread without a message loop.
+                    var closing = new System.Threading.Thread(port.Close);
+                    closing.Start();
+                    closing.Join();
+                    WaitFor(() => !port.IsOpen);
                 });
+
+            // A device that refuses the first send and takes the resend: the resend is judged by its own reply.
+            string device = Temp("device"), link = "/dev/ttyUSB79";
+            var socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat", $"pty,raw,echo=0,link={link} pty,raw,echo=0,link={device}") { UseShellExecute = false });
+            while (!System.IO.File.Exists(device)) System.Threading.Thread.Sleep(20);
+            new System.Threading.Thread(() =>
+            {
+                // Reading and writing through one stream would send back what it read, as the stand-in notes.
+                using (var read = new FileStream(device, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+                using (var write = new FileStream(device, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                    foreach (var reply in new[] { "ER,41\r", "OK,1\r" })
+                    {
+                        while (read.ReadByte() != '\r') { }
+                        write.Write(System.Text.Encoding.ASCII.GetBytes(reply), 0, reply.Length);
+                        write.Flush();
+                    }
+            }) { IsBackground = true }.Start();
+            var own = new SafetySerialPort(link, 115200, Parity.Odd);
+            own.Open();
+            bool go_on = false;
+            var again = new StandardCommand("@RTYPE");
+            var resent = new Transceiver(new IOStream(own), 1).Transmit(ref go_on, again);
+            own.Close();
+            System.Diagnostics.Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            Assert.True(resent == TransmitResult.OK);
+            Assert.Equal("1", again.Reply.Data.String);
         }
 
         [Fact]
@@ -203,6 +240,8 @@ namespace Tests
                 owner.Show();
                 VersionForm.ShowDialog(owner, System.Drawing.SystemIcons.Information, "a message");
                 Assert.Contains("a message", shown);
+                VersionForm.ShowDialog(owner, System.Drawing.SystemIcons.Information, "no links", null);
+                Assert.Contains("no links", shown);
                 // Without an icon the program's own is asked for; none is found here, so the stock one is shown.
                 VersionForm.ShowDialog(owner, "no icon");
                 Assert.Contains("no icon", shown);
@@ -223,15 +262,21 @@ namespace Tests
                 string dir = Temp("plugins");
                 Directory.CreateDirectory(dir);
                 var options = new System.CodeDom.Compiler.CompilerParameters(new[] { typeof(Velrimex.Plugin.IPlugin).Assembly.Location }, Path.Combine(dir, "one.dll"));
-                var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, @"
-                    [assembly: System.Reflection.AssemblyDescription(""a plug-in"")]
+                string source = @"
                     public class One : Velrimex.Plugin.IPlugin {
                         public One(string location, string name, string version, string description) { Location = location; Name = name; Version = version; Description = description; }
                         public string Location { get; } public string Name { get; } public string Version { get; } public string Description { get; }
-                    }");
+                    }";
+                var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, @"[assembly: System.Reflection.AssemblyDescription(""a plug-in"")]" + source);
                 Assert.False(built.Errors.HasErrors);
                 var plugin = Velrimex.Plugin.Helper.new_Plugins(dir).Single();
                 Assert.Equal(new[] { "One", "a plug-in" }, new[] { plugin.Name, plugin.Description });
+                // A plug-in whose assembly has no description.
+                string bare = Temp("bare");
+                Directory.CreateDirectory(bare);
+                options.OutputAssembly = Path.Combine(bare, "two.dll");
+                Assert.False(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, source).Errors.HasErrors);
+                Assert.Equal("", Velrimex.Plugin.Helper.new_Plugins(bare).Single().Description);
                 Assert.Throws<ApplicationException>(() => Velrimex.Plugin.Helper.new_Plugins(Temp("none")));
             });
         }

@@ -23,7 +23,17 @@ namespace Velrimex
 					fullpath += Path.DirectorySeparatorChar;
 				}
 
-				this.Body = new StreamWriter(CreateOrOpen(fullpath + FileName));
+				this.Body = new StreamWriter(CreateOrOpen(fullpath + FileName)) { AutoFlush = true };
+			}
+
+			protected override void Dispose(bool disposing)
+			{
+				// Closing the inner writer releases the file.
+				if (disposing)
+				{
+					this.Body.Dispose();
+				}
+				base.Dispose(disposing);
 			}
 
 			private TextWriter Body { get; set; }
@@ -44,7 +54,7 @@ namespace Velrimex
 
 			public override void Flush()
 			{
-				// Entries stay buffered in the StreamWriter until flushed.
+				// Each entry is already written out as it comes (AutoFlush).
 				base.Flush();
 				this.Body.Flush();
 			}

@@ -46,9 +46,12 @@ namespace Velrimex
 					{
 						case 0x08:// BackSpace(１文字減らす)
 							// Removes the last character of the whole text, not the one at the
-							// caret.
-							this.Select(this.Text.Length - 1, 1);
-							this.SelectedText = "";
+							// caret; an empty text stays empty.
+							if (this.Text.Length > 0)
+							{
+								this.Select(this.Text.Length - 1, 1);
+								this.SelectedText = "";
+							}
 							break;
 						case 0x0A:// LF(そのまま追加)
 							base.AppendText(remaining_text.Substring(pos, 1));

@@ -182,12 +182,14 @@ namespace Velrimex
             };
 
             //下線付きリンク付ける
-            foreach (var link in linked_text) {
+            foreach (var link in linked_text ?? new LinkedLabelText[] { }) {
                 //下線付きリンクに出す文字列の、メッセージ内での位置を検出
                 int index = this.message.Text.IndexOf(link.keyword, 0, this.message.Text.Length);
 
-                //下線付きリンクを付ける
-                this.message.Links.Add(index, link.keyword.Length, link.link);
+                //下線付きリンクを付ける(メッセージにない文字列は付けない)
+                if (0 <= index) {
+                    this.message.Links.Add(index, link.keyword.Length, link.link);
+                }
             }
 
             //LinkLabelの高さの調整量を算出

@@ -62,8 +62,8 @@ namespace Velrimex.COM
 		/// <param name="col">色</param>
 		private void AppendText(string src, Color col)
 		{
-			// Every CR becomes LF, so "\r\n" turns into "\n\n" and prints a blank line.
-			var data = src.Replace("\r", "\n");
+			// Every CR LF, and every other CR, becomes one LF.
+			var data = src.Replace("\r\n", "\n").Replace("\r", "\n");
 
 			Action print_time;
 			Action<string> append_text;

@@ -59,8 +59,9 @@ namespace Velrimex.COM
 				MessageBox.Show(exception.Message + ":" + exception.StackTrace, "Error",
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				// Unchecking re-enters CheckedChangedEvent and raises Closed, but only if the box
-				// was still checked.
+				// was still checked; the label follows the box either way.
 				this.Checked = false;
+				UpdateText();
 			}
 		}
 

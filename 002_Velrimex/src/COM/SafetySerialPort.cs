@@ -230,6 +230,15 @@ namespace Velrimex.COM
                 // being torn down.
                 RemoveAllEventHandler();
 
+                // A thread without a message loop (a worker, the finalizer) never ticks the timer,
+                // so there the disposal is done at once.
+                if (!System.Windows.Forms.Application.MessageLoop)
+                {
+                    this.dg(disposing);
+                    RecoverAllEventHandler();
+                    return;
+                }
+
                 // A Windows Forms timer ticks on the thread running the message loop it was
                 // created on, so this method returns at once and the real disposal happens later
                 // on that thread.
@@ -931,11 +940,12 @@ namespace Velrimex.COM
         /// Writes the specified number of characters to the serial port using data from a buffer.
         ///</summary>
         ///<param name="buffer">The char array that contains the data to write to the port.</param>
-        ///<param name="offset">The zero-based byte offset in the buffer parameter at which to begin copying bytes to the port.</param>
+        ///<param name="offset">The zero-based char offset in the buffer parameter at which to begin copying chars to the port.</param>
         ///<param name="count">The number of chars to write.</param>
         public void Write(char[] buffer, int offset, int count)
         {
-            Write(Velrimex.Text.Encoding.Shift_JIS.GetBytes(buffer), offset, count);
+            byte[] bytes = Velrimex.Text.Encoding.Shift_JIS.GetBytes(buffer, offset, count);
+            Write(bytes, 0, bytes.Length);
         }
         #endregion
 

@@ -150,8 +150,8 @@ namespace Velrimex.COM
                     };
 
                 // The reply is checked before the clock, so a reply completed on the same pass as
-                // the timeout still counts. The data includes bytes received before any resend,
-                // because the buffer is only cleared between commands.
+                // the timeout still counts. The buffer is cleared at each send, so a resend is
+                // judged by its own reply alone.
                 if (Command.Receive(updated.ReceivedData))
                 {
                     if (Command.Reply.IsOK)
@@ -519,7 +519,11 @@ namespace Velrimex.COM
                             // constructor sends at once.
                             io.WriteTimeout = command.Timeout;
                             io.ReadTimeout = command.Timeout;
-                            return new Operation(command, Retry, (Command transmit_target) => io.Write(transmit_target.Raw, 0, transmit_target.Raw.Length));
+                            return new Operation(command, Retry, (Command transmit_target) =>
+                                {
+                                    lock (received_data) received_data.Clear();
+                                    io.Write(transmit_target.Raw, 0, transmit_target.Raw.Length);
+                                });
                         };
 
                     var trs_data = (TransceivingDeliveryContext)context;
@@ -556,7 +560,7 @@ namespace Velrimex.COM
                                 }
 
                                 // 次の要素の準備を行う
-                                received_data.Clear();
+                                lock (received_data) received_data.Clear();
                                 // The buffer was cleared just above, so each command sees only its
                                 // own reply.
                                 transmiting = (transmiting is Operation) && 0 < trs_data.Interval

@@ -126,12 +126,11 @@ namespace Velrimex.ETR
         /// <returns>ユーザーが同意して処理が成功すれば真</returns>
         public static bool SamplingAndShowMessageBox(IWin32Window owner, IOStream io, MessageBoxShow show, string sampling_command, ref int average, int interval, COM.Command.ReceiveInterpreter interpreter)
         {
-            // Sampling only runs when the prompt returns OK; any other answer returns false and
-            // leaves average unchanged.
+            // Sampling only runs when the prompt returns OK; any other answer, or a sampling that
+            // fails, returns false and leaves average unchanged.
             if (DialogResult.OK == show())
             {
-                Sampling(owner, io, sampling_command, ref average, interval, interpreter);
-                return true;
+                return Sampling(owner, io, sampling_command, ref average, interval, interpreter);
             }
             else
             {
@@ -145,13 +144,16 @@ namespace Velrimex.ETR
         /// <param name="io">対象とする入出力</param>
         /// <param name="sampling_command">対象とするサンプリングコマンド</param>
         /// <param name="average">出力するサンプリング平均値</param>
-        public static void Sampling(IWin32Window owner, IOStream io, string sampling_command, ref int average, int interval, Command.ReceiveInterpreter interpreter)
+        /// <returns>全ての返答が揃えば真。偽の時は平均値を変えない</returns>
+        public static bool Sampling(IWin32Window owner, IOStream io, string sampling_command, ref int average, int interval, Command.ReceiveInterpreter interpreter)
         {
             CommandList communication = new_SamplingList(sampling_command, interpreter);
-            // The transmit result is not checked here, so average comes from whatever replies the
-            // list collected.
-            new Transceiver(io, 0).Transmit(owner, communication, interval);
+            if (TransmitResult.OK != new Transceiver(io, 0).Transmit(owner, communication, interval))
+            {
+                return false;
+            }
             average = communication.Average();
+            return true;
         }
         /// <summary>
         /// 標準のメンテナンスモードに移行する

@@ -51,11 +51,10 @@ namespace Velrimex.ETR
 		/// <returns>キロパスカル</returns>
 		public int KiloPascalFrom(int ad)
 		{
-		    // The A/D value is treated as relative to the range, not offset by Zero.AD; a zero A/D
-		    // range gives infinity or NaN.
-		    float ratio = (float)ad / (float)this.Range.AD;
-		    // Rounded up; for example, with zero 0 kPa, range 1000 A/D to 500 kPa, an A/D of 301
-		    // gives 150.5, which becomes 151.
+		    // The A/D value is taken from Zero.AD; a zero A/D range gives infinity or NaN.
+		    float ratio = (float)(ad - this.Zero.AD) / (float)this.Range.AD;
+		    // Rounded up; for example, with zero 0 kPa at 0 A/D, range 1000 A/D to 500 kPa, an A/D
+		    // of 301 gives 150.5, which becomes 151.
 		    return (int)Math.Ceiling((float)Zero.KiloPascal + (float)this.Range.KiloPascal * ratio);
 		}
 		/// <summary>
@@ -65,10 +64,10 @@ namespace Velrimex.ETR
 		/// <returns>A/D値</returns>
 		public int ADFrom(int kpa)
 		{
-		    // The result is not offset by Zero.AD and is truncated toward zero; a kPa of 150 with
-		    // range 500 kPa to 1000 A/D gives 300.
-		    float ratio = (float)kpa / (float)this.Range.KiloPascal;
-		    return (int)(this.Range.AD * ratio);
+		    // The kPa is taken from Zero.KiloPascal and the part above Zero.AD is truncated toward
+		    // zero; with zero 0 kPa at 0 A/D, a kPa of 150 with range 500 kPa to 1000 A/D gives 300.
+		    float ratio = (float)(kpa - this.Zero.KiloPascal) / (float)this.Range.KiloPascal;
+		    return this.Zero.AD + (int)(this.Range.AD * ratio);
 		}
         /// <summary>
         /// ゼロ基準となる圧力を取得するメッセージボックスを出力する

@@ -40,7 +40,7 @@ namespace Velrimex.Plugin
                             AssemblyDescriptionAttribute desc = (AssemblyDescriptionAttribute)
                                 Attribute.GetCustomAttribute(plugin, typeof(AssemblyDescriptionAttribute));
                             IPlugin p = (IPlugin)plugin.CreateInstance(t.FullName, false, BindingFlags.CreateInstance,
-                                null, new object[] { filename, t.FullName, plugin.GetName().Version.ToString(), desc.Description }, null, null);
+                                null, new object[] { filename, t.FullName, plugin.GetName().Version.ToString(), desc == null ? string.Empty : desc.Description }, null, null);
                             list.Add(p);
                         }
                     }

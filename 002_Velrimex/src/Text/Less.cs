@@ -27,21 +27,20 @@ namespace Velrimex.Text
 			// sorts before "30.txt".
 			if (lhs == rhs) { return 0; }
 
-			int?
+			decimal?
 				lhs_n = null,
 				rhs_n = null;
 			Match m;
 
 			if ((m = regex.Match(lhs)).Success) {
 				lhs = m.Groups[1].Value;
-				// Convert.ToInt32 throws OverflowException when the digit run does not fit in an
-				// int.
-				lhs_n = Convert.ToInt32(m.Groups[2].Value);
+				// A decimal holds a digit run of up to 28 digits, such as a timestamp.
+				lhs_n = Convert.ToDecimal(m.Groups[2].Value);
 			}
 
 			if ((m = regex.Match(rhs)).Success) {
 				rhs = m.Groups[1].Value;
-				rhs_n = Convert.ToInt32(m.Groups[2].Value);
+				rhs_n = Convert.ToDecimal(m.Groups[2].Value);
 			}
 
 			int result = String.Compare(lhs, rhs);
@@ -56,8 +55,7 @@ namespace Velrimex.Text
 					return String.Compare(lhs_src, rhs_src);
 				}
 
-				// lhs_n - rhs_n can overflow for numbers far apart, which would flip the sign.
-				result = (lhs_n - rhs_n) ?? 0;
+				result = lhs_n.Value.CompareTo(rhs_n.Value);
 				if (result == 0) { result = String.Compare(lhs_src, rhs_src); }
 				return result;
 

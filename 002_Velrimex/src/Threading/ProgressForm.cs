@@ -25,6 +25,8 @@ namespace Velrimex.Threading
             // A cancel only closes the dialog; stopping the work is left to the caller, which sees
             // a result other than OK.
             Close();
+            this.tm_checker.Stop();
+            this.tm_drawer.Stop();
         }
 
         public System.Windows.Forms.DialogResult ShowDialog(IWin32Window owner, IThreadEndable thread, string notice_message) {
@@ -64,14 +66,18 @@ namespace Velrimex.Threading
             } else {
                 // With no thread given, the dialog closes on the first tick.
                 this.Close();
+                this.tm_checker.Stop();
+                this.tm_drawer.Stop();
             }
         }
 
         private void ProgressForm_Paint(object sender, PaintEventArgs e) {
             // One frame is the strip width divided by animation_number, at the full strip height.
+            // Each read of the resource makes a new bitmap, so the strip is read once.
+            Bitmap strip = Velrimex.Properties.Resources.communicating;
             Bitmap shown = new Bitmap(
-                Velrimex.Properties.Resources.communicating.Size.Width / animation_number,
-                Velrimex.Properties.Resources.communicating.Size.Height
+                strip.Size.Width / animation_number,
+                strip.Size.Height
                 );
             Graphics shown_graph = Graphics.FromImage(shown);
 
@@ -81,11 +87,12 @@ namespace Velrimex.Threading
             Rectangle absrect  = new Rectangle(shown.Size.Width * animation_index, 0, shown.Size.Width, shown.Size.Height);
 
             // bmpの該当範囲を描画
-            shown_graph.DrawImage(Velrimex.Properties.Resources.communicating, destrect, absrect, GraphicsUnit.Pixel);
+            shown_graph.DrawImage(strip, destrect, absrect, GraphicsUnit.Pixel);
             e.Graphics.DrawImage(shown, 0, 0);
 
             shown_graph.Dispose();
             shown.Dispose();
+            strip.Dispose();
         }
 
         private void tm_drawer_Tick(object sender, EventArgs e) {

@@ -20,9 +20,9 @@ namespace Velrimex.Configuration.Xml
 		{
 			Id = p.Id;
 			Version = p.Version;
-			// The parameter list is shared, not copied. A caller holding the copy from
-			// ReadOnlyDeviceInfo sees and can change the same DeviceParameter objects as the grid.
-			DeviceParameters = p.DeviceParameters;
+			// The parameter list is copied, so adding, removing or sorting on the copy leaves the
+			// original alone. The DeviceParameter objects in it are the same as the grid's.
+			DeviceParameters = new List<DeviceParameter>(p.DeviceParameters);
 		}
 
 		/// <summary>機器ID</summary>
