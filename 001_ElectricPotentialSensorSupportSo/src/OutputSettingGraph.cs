@@ -321,9 +321,14 @@ namespace ElectricPotentialSensor_SupportSoftware
 
         private void pictureBox_OutputSettingGraph_SizeChanged(object sender, EventArgs e)
         {
+            // The replaced bitmap and its Graphics are released once the new ones are in place.
+            Bitmap old_bmp = g_bmp_graph;
+            Graphics old_gra = g_gra_graph;
            /* 装置波形用 */g_bmp_graph = new Bitmap(this.pictureBox_OutputSettingGraph.Width, this.pictureBox_OutputSettingGraph.Height);
                                 this.pictureBox_OutputSettingGraph.Image = g_bmp_graph;
                                 g_gra_graph = Graphics.FromImage(this.pictureBox_OutputSettingGraph.Image);
+            if (old_gra != null) old_gra.Dispose();
+            if (old_bmp != null) old_bmp.Dispose();
             this.Redraw();
         }
         #endregion
