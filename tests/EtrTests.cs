@@ -108,6 +108,12 @@ namespace Tests
                 Assert.Equal(new object[] { "80", "1930" }, new[] { grid.InputCellOf(303).Value, grid.InputCellOf(304).Value });
                 Assert.Equal(new[] { "80", "1930", "0" }, new[] { Read(io, "in_szero"), Read(io, "in_sspan"), Read(io, "in_type") });
                 Assert.Equal(4, ui.Messages.Count);
+
+                // Offsets the controller refuses are reported, and the grid keeps the ones it has.
+                grid.ReadOnlyDeviceInfo.Find(303).Command = "no_szero";
+                Call(button, "button_Click", null, EventArgs.Empty);
+                Assert.Equal("80", grid.InputCellOf(303).Value);
+                Assert.Contains(ui.Messages, m => m.Contains("no_szero"));
             });
         }
 

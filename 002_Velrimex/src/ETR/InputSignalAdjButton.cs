@@ -118,17 +118,18 @@ namespace Velrimex.ETR
                                     // on non-numeric cell text and the outer catch shows the
                                     // message.
                                     int span_far = int.Parse((string)Grid.InputCellOf(DeviceParameterID.InputSignalSpanAD).Value) - span;
-                                    new Transceiver(IO, 0).Transmit(Owner, StandardCommand.ToList(new string[] {
+                                    // The grid is updated only when the device took both
+                                    // offsets; a failure is reported instead.
+                                    if (TransmitResult.CheckAndNotify(new Transceiver(IO, 0).Transmit(Owner, StandardCommand.ToList(new string[] {
                                     Grid.ReadOnlyDeviceInfo.Find(DeviceParameterID.InputSignalSZero).Command + " " + zero_far.ToString(),
                                     Grid.ReadOnlyDeviceInfo.Find(DeviceParameterID.InputSignalSSpan).Command + " " + span_far.ToString()
-                                }, Receiver));
-
-                                    // 表示の更新
-                                    Grid.InputCellOf(DeviceParameterID.InputSignalSZero).Value = zero_far.ToString();
-                                    // The grid is updated even when the transmit fails, because
-                                    // the transmit result is not checked.
-                                    Grid.InputCellOf(DeviceParameterID.InputSignalSSpan).Value = span_far.ToString();
-                                    Helper.SelfAdjustmentEndMessageBox();
+                                }, Receiver))))
+                                    {
+                                        // 表示の更新
+                                        Grid.InputCellOf(DeviceParameterID.InputSignalSZero).Value = zero_far.ToString();
+                                        Grid.InputCellOf(DeviceParameterID.InputSignalSSpan).Value = span_far.ToString();
+                                        Helper.SelfAdjustmentEndMessageBox();
+                                    }
                                 }
                                 else { Helper.OperationCanceledMessageBox(); }
                             }
