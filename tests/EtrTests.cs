@@ -134,6 +134,15 @@ namespace Tests
                 Assert.False(Field<CheckBox>(valves, "btn_charge_switch").Checked);
                 Assert.Equal(new[] { "0", "96" }, new[] { Read(io, "charge"), Read(io, "exhaust") });
                 Assert.Empty(ui.Messages);
+
+                // A valve command the controller refuses is reported and the button stays closed.
+                var refused = new ValveChageOrExhaust();
+                form.Controls.Add(refused);
+                refused.Initialize(form, grid, io, "no_valve", ValveChageOrExhaust.DefaultExhaustCommand, Velrimex.ETR.StandardCommand.StandardReceiveInterpreter);
+                Field<CheckBox>(refused, "btn_charge_switch").Checked = true;
+                Call(refused, "charge_switch_Click", null, EventArgs.Empty);
+                Assert.False(Field<CheckBox>(refused, "btn_charge_switch").Checked);
+                Assert.Single(ui.Messages);
             });
         }
 

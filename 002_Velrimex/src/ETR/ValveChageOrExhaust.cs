@@ -111,15 +111,18 @@ namespace Velrimex.ETR
                     }
                     try
                     {
+                        TransmitResult result;
                         if (master.Checked)
                         {
                             // The open level is fixed at 96 and 0 closes.
-                            transceiver.Transmit(Owner, new StandardCommand(master_command + " 96", this.ReceiveInterpreter));
+                            result = transceiver.Transmit(Owner, new StandardCommand(master_command + " 96", this.ReceiveInterpreter));
                         }
                         else
                         {
-                            transceiver.Transmit(Owner, new StandardCommand(master_command + " 0", this.ReceiveInterpreter));
+                            result = transceiver.Transmit(Owner, new StandardCommand(master_command + " 0", this.ReceiveInterpreter));
                         }
+                        // A command the valve did not take is handled as a failed transmit.
+                        if (TransmitResult.OK != result) { throw new Exception(TransmitResult.FormatMessage(result)); }
                         master.Text = master.Checked ? "閉じる" : "開く";
                     }
                     catch (Exception)
