@@ -188,7 +188,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             this.label_ProSet_HysteresisLow_PRM.Name = "label_ProSet_HysteresisLow_PRM";
             this.label_ProSet_HysteresisLow_PRM.Size = new System.Drawing.Size(48, 14);
             this.label_ProSet_HysteresisLow_PRM.TabIndex = 32;
-            this.label_ProSet_HysteresisLow_PRM.Text = "(PRM18)";
+            this.label_ProSet_HysteresisLow_PRM.Text = "(PRM22)";
             // 
             // label_ProSet_ThresholdLow_PRM
             // 
