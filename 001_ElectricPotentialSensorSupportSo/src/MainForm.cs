@@ -1512,14 +1512,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                 safetySerialPort1.Close();
             }
 
-            if(g_log_output && g_log_output_file != null)
-            {
-                lock(g_log_output_lock)
-                {
-                    g_log_output_file.Close();
-                    g_log_output = false;
-                }
-            }
+            LogOutputStop();
             
             //保存用のフォルダ名を保存
             Properties.Settings.Default.SettingFolderName = g_setting_folder_name;
