@@ -76,30 +76,28 @@ namespace Tests
                 });
 
             // A device that refuses the first send and takes the resend: the resend is judged by its own reply.
-            string device = Temp("device"), link = "/dev/ttyUSB79";
-            var socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat", $"pty,raw,echo=0,link={link} pty,raw,echo=0,link={device}") { UseShellExecute = false });
-            while (!System.IO.File.Exists(device)) System.Threading.Thread.Sleep(20);
-            new System.Threading.Thread(() =>
-            {
-                // Reading and writing through one stream would send back what it read, as the stand-in notes.
-                using (var read = new FileStream(device, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
-                using (var write = new FileStream(device, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
-                    foreach (var reply in new[] { "ER,41\r", "OK,1\r" })
+            using (var device = new SensorLink(null))
+                Run(ui =>
+                {
+                    new System.Threading.Thread(() =>
                     {
-                        while (read.ReadByte() != '\r') { }
-                        write.Write(System.Text.Encoding.ASCII.GetBytes(reply), 0, reply.Length);
-                        write.Flush();
-                    }
-            }) { IsBackground = true }.Start();
-            var own = new SafetySerialPort(link, 115200, Parity.Odd);
-            own.Open();
-            bool go_on = false;
-            var again = new StandardCommand("@RTYPE");
-            var resent = new Transceiver(new IOStream(own), 1).Transmit(ref go_on, again);
-            own.Close();
-            System.Diagnostics.Process.Start("kill", socat.Id.ToString()).WaitForExit();
-            Assert.True(resent == TransmitResult.OK);
-            Assert.Equal("1", again.Reply.Data.String);
+                        // Reading and writing through one stream would send back what it read, as the stand-in notes.
+                        using (var read = new FileStream(device.SensorEnd, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+                        using (var write = new FileStream(device.SensorEnd, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                            foreach (var reply in new[] { "ER,41\r", "OK,1\r" })
+                            {
+                                while (read.ReadByte() != '\r') { }
+                                write.Write(System.Text.Encoding.ASCII.GetBytes(reply), 0, reply.Length);
+                                write.Flush();
+                            }
+                    }) { IsBackground = true }.Start();
+                    var port = OpenSensorPort();
+                    bool stop = false;
+                    var again = new StandardCommand("@RTYPE");
+                    Assert.True(new Transceiver(new IOStream(port), 1).Transmit(ref stop, again) == TransmitResult.OK);
+                    Assert.Equal("1", again.Reply.Data.String);
+                    port.Close();
+                });
         }
 
         [Fact]
