@@ -1437,7 +1437,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                                               Int32.Parse(input_command.Reply.Data.String)};
                 
                 //出力DIをチェック用ラベルに反映
-                tab_Monitor1.DOandDIUpdata(doanddidata);
+                tab_Monitor1.DOandDIUpdate(doanddidata);
 
                 //規定のエラーログ取得間隔を超えていたら
                 if( (ERROR_LOG_INTERVAL <= g_error_log_count * timer_Monitor.Interval))
@@ -1763,7 +1763,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                         if(save_data_length == SwitchTypeSaveStrItemNum)
                         {
                             SaveData save_data = new SaveData();
-                            int[] output_datail_save_strnum = new int[]{
+                            int[] output_detail_save_strnum = new int[]{
                                 (int)SaveStrItem.OutputEasy_CP1Mode,
                                 (int)SaveStrItem.OutputEasy_CP1ThresholdHigh,
                                 (int)SaveStrItem.OutputEasy_CP1ThresholdLow,
@@ -1786,19 +1786,19 @@ namespace ElectricPotentialSensor_SupportSoftware
                                 (int)SaveStrItem.OutputPro_CP2HysteresisLow
                             };
                             
-                            string[][] output_datail = new string[4][];
+                            string[][] output_detail = new string[4][];
 
                             for(int i = 0; i < 4; i++)
                             {
-                                output_datail[i] = new string[5];
+                                output_detail[i] = new string[5];
                                 for(int j = 0; j < 5; j++)
                                 {
                                     // Rows are gathered in groups of five (mode, threshold
                                     // high/low, hysteresis high/low) per output: easy CP1, easy
                                     // CP2, pro CP1, pro CP2.
-                                    output_datail[i][j] = read_data[output_datail_save_strnum[i * 5 + j]][1];
+                                    output_detail[i][j] = read_data[output_detail_save_strnum[i * 5 + j]][1];
                                 }
-                                if(!(is_succeeded = data.OutputDataStrCheck(output_datail[i])))
+                                if(!(is_succeeded = data.OutputDataStrCheck(output_detail[i])))
                                 {
                                     break;
                                 }
@@ -1809,19 +1809,19 @@ namespace ElectricPotentialSensor_SupportSoftware
                                 tab_SensorSetting1.SensorSettingInitialization(save_sensor_data, true);
                                 for(int i = 0; i < 2; i++)
                                 {
-                                    save_data.easy_output_data[i].mode = data.ConvertStringIntoOutputMode(output_datail[i][0]);
-                                    save_data.easy_output_data[i].threshold[0]  = RoundOutputData(System.Double.Parse(output_datail[i][1]));
-                                    save_data.easy_output_data[i].threshold[1]   = RoundOutputData(System.Double.Parse(output_datail[i][2]));
-                                    save_data.easy_output_data[i].hysteresis[0] = RoundOutputData(System.Double.Parse(output_datail[i][3]));
-                                    save_data.easy_output_data[i].hysteresis[1]  = RoundOutputData(System.Double.Parse(output_datail[i][4]));
+                                    save_data.easy_output_data[i].mode = data.ConvertStringIntoOutputMode(output_detail[i][0]);
+                                    save_data.easy_output_data[i].threshold[0]  = RoundOutputData(System.Double.Parse(output_detail[i][1]));
+                                    save_data.easy_output_data[i].threshold[1]   = RoundOutputData(System.Double.Parse(output_detail[i][2]));
+                                    save_data.easy_output_data[i].hysteresis[0] = RoundOutputData(System.Double.Parse(output_detail[i][3]));
+                                    save_data.easy_output_data[i].hysteresis[1]  = RoundOutputData(System.Double.Parse(output_detail[i][4]));
                                 }
                                 for(int i = 0; i < 2; i++)
                                 {
-                                    save_data.pro_output_data[i].mode = data.ConvertStringIntoOutputMode(output_datail[i + 2][0]);
-                                    save_data.pro_output_data[i].threshold[0]  = RoundOutputData(System.Double.Parse(output_datail[i + 2][1]));
-                                    save_data.pro_output_data[i].threshold[1]   = RoundOutputData(System.Double.Parse(output_datail[i + 2][2]));
-                                    save_data.pro_output_data[i].hysteresis[0] = RoundOutputData(System.Double.Parse(output_datail[i + 2][3]));
-                                    save_data.pro_output_data[i].hysteresis[1]  = RoundOutputData(System.Double.Parse(output_datail[i + 2][4]));
+                                    save_data.pro_output_data[i].mode = data.ConvertStringIntoOutputMode(output_detail[i + 2][0]);
+                                    save_data.pro_output_data[i].threshold[0]  = RoundOutputData(System.Double.Parse(output_detail[i + 2][1]));
+                                    save_data.pro_output_data[i].threshold[1]   = RoundOutputData(System.Double.Parse(output_detail[i + 2][2]));
+                                    save_data.pro_output_data[i].hysteresis[0] = RoundOutputData(System.Double.Parse(output_detail[i + 2][3]));
+                                    save_data.pro_output_data[i].hysteresis[1]  = RoundOutputData(System.Double.Parse(output_detail[i + 2][4]));
                                 }
                                 tab_OutputSetting1.ReadSettingFile(save_data); 
                             }
@@ -1940,14 +1940,14 @@ namespace ElectricPotentialSensor_SupportSoftware
                                    Velrimex.VersionForm.IconWidth, Velrimex.VersionForm.IconHeight
                                   );
 
-                Velrimex.VersionForm versing_form = new Velrimex.VersionForm(
+                Velrimex.VersionForm version_form = new Velrimex.VersionForm(
                  "ElectricPotentialSensor",//ソフト名
                  "version  " + version,//バージョン
                  "Copyright © 2016 WELRITOR CORPORATION",//copyright表記
                  "",//備考
                  System.Drawing.Icon.FromHandle(bitmap.GetHicon()));//アイコン
                 
-                versing_form.ShowDialog();
+                version_form.ShowDialog();
             }
         }
         

@@ -188,7 +188,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             g_output_data[(int)CPList.CP2] = new OutputData();
 
             // The order of the boxes must match g_on_picture and the order of the output_state
-            // entries read in DOandDIUpdata.
+            // entries read in DOandDIUpdate.
             g_monitor_box = new PictureBox[] { pictureBox_Output_CP1,pictureBox_Output_CP2,pictureBox_LED_Red,
                                                                  pictureBox_LED_Green,pictureBox_LED_Blue,
                                                                  pictureBox_LED_Yellow,
@@ -263,7 +263,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             //初期化がまだなら以下の処理はスキップ（初期化はVisibleChanged()で行う）
             if (!g_initialization_end && !this.Visible) return;
 
-            GraphInfomationLabelChange();
+            GraphInformationLabelChange();
 
             // Invoke is used because this can be called from a thread other than the UI thread.
             if (switch_type)
@@ -474,7 +474,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// <summary>
         /// グラフ下部に表示される情報を変更する
         /// </summary>
-        private void GraphInfomationLabelChange()
+        private void GraphInformationLabelChange()
         {
             //初期化がまだなら以下の処理はスキップ（初期化はVisibleChanged()で行う）
             if (!g_initialization_end && !this.Visible) return;
@@ -778,7 +778,7 @@ namespace ElectricPotentialSensor_SupportSoftware
 
             // The labels and lines are drawn last, because they depend on the stored output data
             // set above.
-            GraphInfomationLabelChange();
+            GraphInformationLabelChange();
             DrawThresholdAndHysteresisLine();
         }
 
@@ -1657,7 +1657,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// DOのLEDを点灯させる
         /// </summary>
         /// <param name="output_state">DO出力状態</param>
-        public void DOandDIUpdata(int[] output_state)
+        public void DOandDIUpdate(int[] output_state)
         {
             this.Invoke((MethodInvoker)(() =>
             {
@@ -1724,7 +1724,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             if (!g_initialization_end && this.Visible)
             {
                 //回路図の下部情報を表示
-                GraphInfomationLabelChange();
+                GraphInformationLabelChange();
 
                 //センサタイプに応じて切り替える
                 SensorTypeSetting(g_switch_output_type);

@@ -173,17 +173,17 @@ namespace ElectricPotentialSensor_SupportSoftware
         /// which shows simple judgment. It then replaces the mirrored simple values with the saved
         /// ones and redraws both panels.
         /// </summary>
-        public void ReadSettingFile(SaveData satting_data) {
-            OutputSettingInitialization(false, satting_data.pro_output_data[0].mode, satting_data.pro_output_data[1].mode, satting_data.easy_output_data[0].mode, satting_data.easy_output_data[1].mode, satting_data.pro_output_data[0],satting_data.pro_output_data[1]);
-            g_easyset_data[0].threshold[0] = satting_data.easy_output_data[0].threshold[0];
-            g_easyset_data[0].threshold[1] = satting_data.easy_output_data[0].threshold[1];
-            g_easyset_data[1].threshold[0] = satting_data.easy_output_data[1].threshold[0];
-            g_easyset_data[1].threshold[1] = satting_data.easy_output_data[1].threshold[1];
+        public void ReadSettingFile(SaveData setting_data) {
+            OutputSettingInitialization(false, setting_data.pro_output_data[0].mode, setting_data.pro_output_data[1].mode, setting_data.easy_output_data[0].mode, setting_data.easy_output_data[1].mode, setting_data.pro_output_data[0],setting_data.pro_output_data[1]);
+            g_easyset_data[0].threshold[0] = setting_data.easy_output_data[0].threshold[0];
+            g_easyset_data[0].threshold[1] = setting_data.easy_output_data[0].threshold[1];
+            g_easyset_data[1].threshold[0] = setting_data.easy_output_data[1].threshold[0];
+            g_easyset_data[1].threshold[1] = setting_data.easy_output_data[1].threshold[1];
 
-            g_easyset_data[0].hysteresis[0] = satting_data.easy_output_data[0].hysteresis[0];
-            g_easyset_data[0].hysteresis[1] = satting_data.easy_output_data[0].hysteresis[1];
-            g_easyset_data[1].hysteresis[0] = satting_data.easy_output_data[1].hysteresis[0];
-            g_easyset_data[1].hysteresis[1] = satting_data.easy_output_data[1].hysteresis[1];
+            g_easyset_data[0].hysteresis[0] = setting_data.easy_output_data[0].hysteresis[0];
+            g_easyset_data[0].hysteresis[1] = setting_data.easy_output_data[0].hysteresis[1];
+            g_easyset_data[1].hysteresis[0] = setting_data.easy_output_data[1].hysteresis[0];
+            g_easyset_data[1].hysteresis[1] = setting_data.easy_output_data[1].hysteresis[1];
 
             EasySetInitialize();
             ProSetInitialize();
