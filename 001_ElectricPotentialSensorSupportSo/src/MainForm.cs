@@ -54,7 +54,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         private OutputData[] g_output_data = new OutputData[2];
         /// <summary>センサ設定値格納用</summary>
         private SensorData g_sensor_data = new SensorData();
-        /// <summary>かんたん設定モードであるか</summary>
+        /// <summary>詳細設定モードであるか</summary>
         private bool g_sensor_proset_mode = true;
         
         /// <summary>送信するコマンド</summary>
@@ -468,9 +468,9 @@ namespace ElectricPotentialSensor_SupportSoftware
                 //このボタン経由でのパラメータ取得完了時にメッセージを表示させる
                 g_parameter_read_button_press = true;
 
-                if(sender == (System.Object)tab_SensorSetting1)
+                if(sender == tab_SensorSetting1)
                     g_read_setting = CommandContents.SensorSetting;
-                else if(sender == (System.Object)tab_OutputSetting1)
+                else if(sender == tab_OutputSetting1)
                     g_read_setting = CommandContents.OutputSetting;
                 
                 //スレッドでパラメータ取得
@@ -594,7 +594,7 @@ namespace ElectricPotentialSensor_SupportSoftware
             }
 
             //パラメータ取得
-            for(param_index = 0; param_index < 18; param_index++)
+            for(param_index = 0; param_index < command.Length; param_index++)
             {
                 if(transceiver.Transmit(ref is_interrupted, command[param_index]) == Velrimex.COM.TransmitResult.OK)
                 {
@@ -646,7 +646,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                 //センサの読み取り指示が出力設定か設定値すべてでされていたら処理
                 if(g_read_setting == CommandContents.OutputSetting || g_read_setting == CommandContents.AllSetting)
                 {
-                    //かんたん設定
+                    //詳細設定
                     if(param[0] == 0)
                     {
                         g_sensor_proset_mode = true;
@@ -665,7 +665,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     }
                     else
                     {
-                        //詳細設定
+                        //かんたん設定
                         g_sensor_proset_mode = false;
                         g_output_data[0].mode = (OutputMode)param[12];
                         g_output_data[1].mode = (OutputMode)param[13];
@@ -942,7 +942,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     }
                 );
             }
-            if((int)g_send_setting == (int)CommandContents.SensorSetting)
+            if(g_send_setting == CommandContents.SensorSetting)
             {
                 tab_SensorSetting1.SettingSendCompletion();
             }
@@ -1000,16 +1000,16 @@ namespace ElectricPotentialSensor_SupportSoftware
 
                     if(e.is_proset_mode)
                     {
-                        //かんたん設定
+                        //詳細設定
                         command_text[0] = "@WP,10,0";
                         command_text[1] = "@WP,11," + data.GetOutputModePrm(g_output_data[0].mode);
                         command_text[6] = "@WP,12," + data.GetOutputModePrm(g_output_data[1].mode);
                     }
                     else
                     {
-                        //詳細設定
+                        //かんたん設定
                         command_text[0] = "@WP,10,1";
-                        //詳細設定でのモード設定
+                        //かんたん設定でのモード設定
                         if(g_output_data[0].mode == OutputMode.High)
                         {
                             command_text[11] = "@WP,13,0";
@@ -1209,7 +1209,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                     }
                 );     
             }
-            if((int)g_send_setting == (int)CommandContents.SensorSetting)
+            if(g_send_setting == CommandContents.SensorSetting)
             {
                 tab_SensorSetting1.SettingSendCompletion();
             }

@@ -68,7 +68,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         private const int MONITOR_GROUP_LOCATION_X_INITIAL = 11;
         private const int MONITOR_GROUP_LOCATION_Y_INITIAL = 3;
 
-        private OutputData[] g_output_data = new OutputData[2];
+        private OutputData[] g_output_data = new OutputData[(int)CPList.CPNUM];
 
         private SensorData g_sensor_data = new SensorData();
 
@@ -79,7 +79,7 @@ namespace ElectricPotentialSensor_SupportSoftware
         private double g_pre_value;
 
         #region グラフ用
-        private GraphLineState[] g_pre_state = new GraphLineState[2];
+        private GraphLineState[] g_pre_state = new GraphLineState[(int)CPList.CPNUM];
 
         /// <summary>回路図IDに対応する空のポイント</summary>
         private DataPoint g_empty_point;
@@ -1730,7 +1730,7 @@ namespace ElectricPotentialSensor_SupportSoftware
                 SensorTypeSetting(g_switch_output_type);
 
                 //値のリセット
-                GraphInitialization(g_output_data[0], g_output_data[1], g_sensor_data);
+                GraphInitialization(g_output_data[(int)CPList.CP1], g_output_data[(int)CPList.CP2], g_sensor_data);
 
                 // The flag is set last. While it is false, the calls above are not blocked by the
                 // guard, because the control is now visible.
