@@ -14,4 +14,4 @@ while [ ! -e "$SENSOR_END" ]; do sleep 0.1; done
 mono stubs/Sensor/bin/Debug/net48/SensorStandIn.exe "$SENSOR_END" "$@" &
 SENSOR=$!
 trap 'kill $SENSOR $SOCAT 2>/dev/null' EXIT
-stubs/with-shim.sh mono 001_ElectricPotentialSensorSupportSo/bin/Debug/net48/ElectricPotentialSensor.exe
+stubs/with-shim.sh mono ElectricPotentialSensor_SupportSoftware/bin/Debug/net48/ElectricPotentialSensor.exe
