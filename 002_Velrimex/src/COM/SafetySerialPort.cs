@@ -262,17 +262,17 @@ namespace Velrimex.COM
             /// </summary>
             private void RecoverAllEventHandler()
             {
-                foreach (SerialDataReceivedEventHandler hander in data_received)
+                foreach (SerialDataReceivedEventHandler handler in data_received)
                 {
-                    base.DataReceived += hander;
+                    base.DataReceived += handler;
                 }
-                foreach (SerialErrorReceivedEventHandler hander in error_received)
+                foreach (SerialErrorReceivedEventHandler handler in error_received)
                 {
-                    base.ErrorReceived += hander;
+                    base.ErrorReceived += handler;
                 }
-                foreach (SerialPinChangedEventHandler hander in pin_changed)
+                foreach (SerialPinChangedEventHandler handler in pin_changed)
                 {
-                    base.PinChanged += hander;
+                    base.PinChanged += handler;
                 }
             }
 
@@ -281,17 +281,17 @@ namespace Velrimex.COM
             /// </summary>
             private void RemoveAllEventHandler()
             {
-                foreach (SerialDataReceivedEventHandler hander in data_received)
+                foreach (SerialDataReceivedEventHandler handler in data_received)
                 {
-                    base.DataReceived -= hander;
+                    base.DataReceived -= handler;
                 }
-                foreach (SerialErrorReceivedEventHandler hander in error_received)
+                foreach (SerialErrorReceivedEventHandler handler in error_received)
                 {
-                    base.ErrorReceived -= hander;
+                    base.ErrorReceived -= handler;
                 }
-                foreach (SerialPinChangedEventHandler hander in pin_changed)
+                foreach (SerialPinChangedEventHandler handler in pin_changed)
                 {
-                    base.PinChanged -= hander;
+                    base.PinChanged -= handler;
                 }
             }
 

@@ -494,7 +494,7 @@ namespace Velrimex.COM
         /// current command when interrupted, and Error with no command after an exception or for an
         /// empty list.
         /// </summary>
-        private TransmitResult TransceivingTask(ref bool is_interruped, object context)
+        private TransmitResult TransceivingTask(ref bool is_interrupted, object context)
         {
             try
             {
@@ -526,8 +526,8 @@ namespace Velrimex.COM
                                 });
                         };
 
-                    var trs_data = (TransceivingDeliveryContext)context;
-                    var command_enumerator = trs_data.CommandList.GetEnumerator();
+                    var delivery_context = (TransceivingDeliveryContext)context;
+                    var command_enumerator = delivery_context.CommandList.GetEnumerator();
                     // An empty list is logged to the error stream and ends with an Error result.
                     if (!command_enumerator.MoveNext())
                     {
@@ -535,36 +535,36 @@ namespace Velrimex.COM
                     }
                     else
                     {
-                        var transmiting = Operations(command_enumerator.Current);
+                        var transmitting = Operations(command_enumerator.Current);
 
                         // Example: three commands with Interval 50 run as send 1, pause 50 ms,
                         // send 2, pause 50 ms, send 3, then return. No pause follows the last
                         // command.
-                        while (!is_interruped)
+                        while (!is_interrupted)
                         {
                             System.Threading.Thread.Sleep(1);
                             // MoveNext is only called after a successful Operation, so after an
                             // Idling step Current is already the next command.
-                            if (transmiting.IsEnd)
+                            if (transmitting.IsEnd)
                             {
                                 // 送受信処理の終了を行う
-                                if ((TransmitResult.OK == transmiting.TransmitResult)
-                                    && transmiting is Operation
+                                if ((TransmitResult.OK == transmitting.TransmitResult)
+                                    && transmitting is Operation
                                     && !command_enumerator.MoveNext())
                                 {
-                                    return transmiting.TransmitResult;               // 末尾要素の処理終了
+                                    return transmitting.TransmitResult;               // 末尾要素の処理終了
                                 }
-                                else if (TransmitResult.OK != transmiting.TransmitResult)
+                                else if (TransmitResult.OK != transmitting.TransmitResult)
                                 {
-                                    return transmiting.TransmitResult;               // 送信失敗
+                                    return transmitting.TransmitResult;               // 送信失敗
                                 }
 
                                 // 次の要素の準備を行う
                                 lock (received_data) received_data.Clear();
                                 // The buffer was cleared just above, so each command sees only its
                                 // own reply.
-                                transmiting = (transmiting is Operation) && 0 < trs_data.Interval
-                                                ? new Idling(trs_data.Interval)
+                                transmitting = (transmitting is Operation) && 0 < delivery_context.Interval
+                                                ? new Idling(delivery_context.Interval)
                                                 : Operations(command_enumerator.Current);
                             }
                             else
@@ -573,7 +573,7 @@ namespace Velrimex.COM
                                 // Copied under the lock, so the handler can keep appending while
                                 // the state parses the snapshot.
                                 lock (received_data) receive_data = received_data.ToArray();
-                                transmiting.Update(new UpdateContext(receive_data));
+                                transmitting.Update(new UpdateContext(receive_data));
                             }
                         }
                         // Reached only on interruption. It reports the command that was current.

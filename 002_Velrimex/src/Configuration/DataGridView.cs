@@ -456,15 +456,15 @@ namespace Velrimex.Configuration
 				}
 			}
 
-			var root_parames = new DeviceInfoValue(DeviceInfo.Id, DeviceInfo.Version, list);
+			var root_params = new DeviceInfoValue(DeviceInfo.Id, DeviceInfo.Version, list);
 
-			var xsr = new System.Xml.Serialization.XmlSerializer(root_parames.GetType());
+			var xsr = new System.Xml.Serialization.XmlSerializer(root_params.GetType());
 
 			// The overridden Encoding makes the XML declaration name Shift_JIS rather than UTF-16,
 			// which matches how Write saves the file.
 			using(var ms = new StringWriteShift_JIS())
 			{
-				xsr.Serialize(ms, root_parames);
+				xsr.Serialize(ms, root_params);
 
 				return ms.ToString();
 			}

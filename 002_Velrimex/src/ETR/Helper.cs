@@ -326,11 +326,11 @@ namespace Velrimex.ETR
         /// <summary>
         /// 指定したパラメータのフラッシュメモリ上の設定をすべて読み込む
         /// </summary>
-        /// <param name="is_interruped"></param>
+        /// <param name="is_interrupted"></param>
         /// <param name="transceiver"></param>
         /// <param name="context"></param>
         /// <returns></returns>
-        private static bool ReadAllParameteres(ref bool is_interruped, Transceiver transceiver, FlashReadContext context)
+        private static bool ReadAllParameters(ref bool is_interrupted, Transceiver transceiver, FlashReadContext context)
         {
             // Only visible parameters that have a command are read; the first failed transmit,
             // empty reply or unparsable list index stops the whole read with false.
@@ -339,7 +339,7 @@ namespace Velrimex.ETR
                 if (parameter.Visible && parameter.Command != string.Empty)
                 {   // 送信
                     StandardCommand command = new StandardCommand(parameter.Command, context.ReceiveInterpreter, 1000);
-                    if (TransmitResult.OK == transceiver.Transmit(ref is_interruped, command))
+                    if (TransmitResult.OK == transceiver.Transmit(ref is_interrupted, command))
                     {   // 返信の確認
                         if (command.Reply.String != string.Empty)
                         {   // 入力
@@ -372,15 +372,15 @@ namespace Velrimex.ETR
         /// Runs on the worker thread started by SafetyThread; exceptions are logged and reported as
         /// false rather than propagated.
         /// </summary>
-        private static bool FlashRead(ref bool is_interruped, object context)
+        private static bool FlashRead(ref bool is_interrupted, object context)
         {
             try
             {
                 FlashReadContext cast_context = (FlashReadContext)context;
                 Transceiver transceiver = new Transceiver(cast_context.IO, 0);
-                if (ReadAllParameteres(ref is_interruped, transceiver, cast_context) == false)
+                if (ReadAllParameters(ref is_interrupted, transceiver, cast_context) == false)
                 {
-                    Console.Error.WriteLine("ReadAllParameteres() was failed.");
+                    Console.Error.WriteLine("ReadAllParameters() was failed.");
                     return false;
                 }
                 return true;

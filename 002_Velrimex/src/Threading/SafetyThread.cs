@@ -13,8 +13,8 @@ namespace Velrimex.Threading
 
         /// <summary>スレッド内で動作する、スレッド終了状態を返すタスク
         /// </summary>
-        /// <param name="is_interruped">このタスクの実行を中断するフラグ</param>
-        public delegate T Task(ref bool is_interruped, object context);
+        /// <param name="is_interrupted">このタスクの実行を中断するフラグ</param>
+        public delegate T Task(ref bool is_interrupted, object context);
 
         // スレッド
         private Thread worker_thread;

@@ -84,9 +84,9 @@ namespace Velrimex.Configuration.Xml
 		/// <returns>実験パラメータ一式</returns>
 		public static DeviceInfo ReadFromFile(string xml)
 		{
-			using(var hSerializer = new StreamReader(xml, Velrimex.Text.Encoding.Shift_JIS))
+			using(var reader = new StreamReader(xml, Velrimex.Text.Encoding.Shift_JIS))
 			{
-				return Read(hSerializer.ReadToEnd());
+				return Read(reader.ReadToEnd());
 			}
 		}
 
