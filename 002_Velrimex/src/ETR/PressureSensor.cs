@@ -52,10 +52,10 @@ namespace Velrimex.ETR
 		public int KiloPascalFrom(int ad)
 		{
 		    // The A/D value is taken from Zero.AD; a zero A/D range gives infinity or NaN.
-		    float ratio = (float)(ad - this.Zero.AD) / (float)this.Range.AD;
+		    float ratio = (float)(ad - this.Zero.AD) / this.Range.AD;
 		    // Rounded up; for example, with zero 0 kPa at 0 A/D, range 1000 A/D to 500 kPa, an A/D
 		    // of 301 gives 150.5, which becomes 151.
-		    return (int)Math.Ceiling((float)Zero.KiloPascal + (float)this.Range.KiloPascal * ratio);
+		    return (int)Math.Ceiling(Zero.KiloPascal + this.Range.KiloPascal * ratio);
 		}
 		/// <summary>
 		/// キロパスカルからA/D値を算出する
@@ -66,7 +66,7 @@ namespace Velrimex.ETR
 		{
 		    // The kPa is taken from Zero.KiloPascal and the part above Zero.AD is truncated toward
 		    // zero; with zero 0 kPa at 0 A/D, a kPa of 150 with range 500 kPa to 1000 A/D gives 300.
-		    float ratio = (float)(kpa - this.Zero.KiloPascal) / (float)this.Range.KiloPascal;
+		    float ratio = (float)(kpa - this.Zero.KiloPascal) / this.Range.KiloPascal;
 		    return this.Zero.AD + (int)(this.Range.AD * ratio);
 		}
         /// <summary>

@@ -43,16 +43,14 @@ namespace Velrimex.Helper
         /// <returns>入力が、16進数と認められた場合は true、認められなかった場合は false</returns>
         public static bool IsHexaDecimal(string inData)
         {
-            string strSpace1 = inData;
-
             // Only uppercase A-F is accepted, and an empty string returns true.
-            for (int n = 0; n < strSpace1.Length; n++)
+            for (int n = 0; n < inData.Length; n++)
             {
-                Char C1 = strSpace1[n];
+                Char c = inData[n];
 
-                if (C1 < '0' || C1 > '9')
+                if (c < '0' || c > '9')
                 {
-                    if (C1 < 'A' || C1 > 'F')
+                    if (c < 'A' || c > 'F')
                     {
                         return false;
                     }
